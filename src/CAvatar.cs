@@ -145,7 +145,7 @@ public class CAvatar : MonoBehaviour {
                 m_capsuleController = capsuleController;
 			}
 		} 
-		else if (avatarCapsule.capsuleType == AvatarCapsule.CapsuleType.CapsuleCollider) 
+		else if (avatarCapsule.capsuleType == AvatarCapsule.CapsuleType.ColliderCapsule) 
 		{
 			// Unlike the controller branch, this always adds a new CapsuleCollider, even if the
 			// object already has one.

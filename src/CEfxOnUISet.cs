@@ -219,7 +219,7 @@ public class CEfxOnUISet : MonoBehaviour {
             {
                 // isLoading is set after the request, which assumes the callback is never made
                 // within LoadAsyn itself.
-                CLoaderManager.GetInstance().LoadAsyn(m_assetName, LoadAsynFinish, true);
+                CLoaderManager.GetInstance().LoadAsyn(m_assetName, LoadAsynFinish, true, false);
                 isLoading = true;
             }
             else

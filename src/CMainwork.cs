@@ -105,6 +105,9 @@ public class CMainwork : MonoBehaviour
 			{
 				J8SDKInterface.Instance.Init();
 				CSendPoint.SendPointData((int)CSendPoint.POINT_TYPE.INIT_SDK);
+				// The SDK layer reads its config and answers through J8SDKCallback.OnInitSuc, which
+				// goes on to CheckHotfix.
+				SDKPlatform.Init();
 			}
 		}
 		else

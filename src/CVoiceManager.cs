@@ -2,7 +2,6 @@ using UnityEngine;
 using CloudVoiceVideoTroops;
 using System;
 using BestHTTP;
-using LuaInterface;
 using LitJson;
 using SLua;
 using System.Security.Cryptography;

@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using CLoader;
 using SLua;
-using Net.SubPackage;
-using CObjectPoolLib;
 
 /// <summary>
 /// Drives one pooled effect: places it from its EfxOrder, plays child BaseEffects, and recycles it
@@ -478,7 +476,7 @@ public class FXController : MonoBehaviour
                         t = (Texture)CLoader.CPoolManager.GetInstance().GetTempObj(tex_path);
                         if (t == null)
                         {
-                            var obj = CLoaderManager.GetInstance().LoadSync<UnityEngine.Object>(tex_path);
+                            var obj = CLoaderManager.GetInstance().LoadSync<UnityEngine.Object>(tex_path, false, true);
                             if (obj != null)
                             {
                                 t = obj as Texture;
@@ -487,7 +485,7 @@ public class FXController : MonoBehaviour
                             {
                                 // If loading fails, the default texture is used, so the property
                                 // is not left empty.
-                                t = CLoaderManager.GetInstance().LoadSync<UnityEngine.Object>(CDefaultAssetManager.getInstance().default_tex) as Texture;
+                                t = CLoaderManager.GetInstance().LoadSync<UnityEngine.Object>(CDefaultAssetManager.getInstance().default_tex, false, true) as Texture;
                             }
                         }                              
                     }

@@ -122,8 +122,8 @@ public class GameData
 		StreamWriter sw = new StreamWriter(fs);
 		sw.Write(text);
 		sw.Flush();
-		fs.Close();
 		sw.Close();
+		fs.Close();
 
 		UnityEngine.Debug.Log("GameData.WriteFile Succeed");
 	}

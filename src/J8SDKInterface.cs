@@ -44,6 +44,10 @@ public class J8Params
     public string notifyUrl;            //游戏服务器支付通知地址 
     public string serverExData;         //服务器扩展数据
     public string roleId;               //角色ID  
+    // The fields the Lua binding (Lua_J8Params) reads and writes besides the ones above.
+    public string productId, productName, productDesc, roleName, vip, guild, orderID, extension;
+    public int price, ratio, getNum, coinNum, roleLevel;
+    public long balance;
 
     /// <summary>
     /// Plain factory so Lua scripts can build the object in one call; the arguments map one-to-one

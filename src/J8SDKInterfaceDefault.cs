@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 /// <summary>
 /// Fallback for every non-Android platform, including the Unity editor; all of its calls do

@@ -1,4 +1,5 @@
 using SLua;
+using CNet;
 using System;
 using UnityEngine.Scripting;
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using CSubpackage;
 
 public class SDKMessageHandle 
 {

@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Sets a public property or field of a component by name, as CMonUIManager.setValue is asked
+/// from Lua (for example UILabel "text", or "fontSize" with a Lua number).
+/// </summary>
+public static class TargetValue
+{
+    // comName is the component's type name, used in the error message.
+    public static void setValue(Component com, string comName, string propName, object value)
+    {
+        Type type = com.GetType();
+        PropertyInfo prop = type.GetProperty(propName, BindingFlags.Public | BindingFlags.Instance);
+        if (prop != null && prop.CanWrite)
+        {
+            prop.SetValue(com, ToType(value, prop.PropertyType), null);
+            return;
+        }
+        FieldInfo field = type.GetField(propName, BindingFlags.Public | BindingFlags.Instance);
+        if (field != null)
+        {
+            field.SetValue(com, ToType(value, field.FieldType));
+            return;
+        }
+        DB.LogError("TargetValue: " + comName + " has no settable member " + propName);
+    }
+
+    // Lua numbers arrive as double or long: they are converted to the member's type; enums take a
+    // number or a name.
+    private static object ToType(object value, Type type)
+    {
+        if (value == null || type.IsInstanceOfType(value))
+        {
+            return value;
+        }
+        if (type.IsEnum)
+        {
+            string name = value as string;
+            return name != null ? Enum.Parse(type, name, true) : Enum.ToObject(type, Convert.ToInt64(value));
+        }
+        return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+    }
+}
