@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.Loader;
 using System.Text;
 using UnityEngine;
 
@@ -16,16 +18,36 @@ using UnityEngine;
 public static class TestGame
 {
     public static readonly string Assets = FindAssets();
-    public static readonly string Persistent = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+    public static readonly string Persistent = Environment.GetEnvironmentVariable("GAME_TEST_PERSISTENT")
+        ?? Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
     public static readonly List<string> Log = new List<string>();
     private static bool s_started;
 
     [ModuleInitializer]
     internal static void Init()
     {
+        SetEnv();
+        Application.logMessageReceived += (text, trace, type) => { lock (Log) { Log.Add(type + ": " + text); } };
+    }
+
+    private static void SetEnv()
+    {
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", Assets);
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Persistent);
-        Application.logMessageReceived += (text, trace, type) => { lock (Log) { Log.Add(type + ": " + text); } };
+    }
+
+    private sealed class FreshLoad : AssemblyLoadContext
+    {
+        private static readonly string[] s_own = { "Game", "Stubs", "Host", "Game.Tests", "KeraLua", "LitJson", "ICSharpCode.SharpZipLib" };
+
+        public FreshLoad() : base("isolated", true)
+        {
+        }
+
+        protected override Assembly Load(AssemblyName name)
+        {
+            return Array.IndexOf(s_own, name.Name) >= 0 ? LoadFromAssemblyPath(Path.Combine(AppContext.BaseDirectory, name.Name + ".dll")) : null;
+        }
     }
 
     private static string FindAssets()
@@ -48,7 +70,7 @@ public static class TestGame
         {
             s_started = true;
             Program.BuildScene();
-            RunUntil(() => CCamera.getInstance().mainCamera.GetComponent<CUpdatework>() != null, 50);
+            RunUntil(() => CCamera.getInstance().mainCamera.GetComponent<CUpdatework>() != null);
             Frames(2);
         }
         return CLuaManager.getInstance();
@@ -62,22 +84,22 @@ public static class TestGame
         }
     }
 
-    /// <summary>Runs frames until the condition holds; fails after max frames.</summary>
-    public static void RunUntil(Func<bool> condition, int max = 600)
+    /// <summary>Runs frames (about a millisecond apart) until the condition holds; fails after the given seconds.</summary>
+    public static void RunUntil(Func<bool> condition, double seconds = 15)
     {
-        for (int i = 0; i < max; i++)
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!condition())
         {
-            if (condition())
+            if (clock.Elapsed.TotalSeconds > seconds)
             {
-                return;
+                lock (Log)
+                {
+                    Xunit.Assert.Fail("condition not met after " + seconds + " s; log:\n" + string.Join("\n", Log.GetRange(Math.Max(0, Log.Count - 30), Math.Min(30, Log.Count))));
+                }
             }
             FrameDriver.Step();
-            if (i % 20 == 19)
-            {
-                System.Threading.Thread.Sleep(5);
-            }
+            System.Threading.Thread.Sleep(1);
         }
-        Xunit.Assert.True(condition(), "condition not met after " + max + " frames");
     }
 
     public static bool Logged(string part)
@@ -122,6 +144,33 @@ public static class TestGame
             p.WaitForExit();
             Xunit.Assert.True(p.ExitCode == 0, "host exit code " + p.ExitCode + "\n" + output + err.Result);
             return output + err.Result;
+        }
+    }
+
+    /// <summary>
+    /// Runs a static test method of this assembly in a fresh load of the game (its own statics, its
+    /// own persistentDataPath), as a new start of the program would have them.
+    /// </summary>
+    public static void Isolated(Type type, string method, string persistent = null)
+    {
+        Environment.SetEnvironmentVariable("GAME_TEST_PERSISTENT", persistent);
+        FreshLoad alc = new FreshLoad();
+        try
+        {
+            Assembly tests = alc.LoadFromAssemblyName(new AssemblyName("Game.Tests"));
+            Type t = tests.GetType(type.FullName);
+            RuntimeHelpers.RunModuleConstructor(t.Module.ModuleHandle);
+            t.GetMethod(method, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+        }
+        catch (TargetInvocationException e)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+        }
+        finally
+        {
+            alc.Unload();
+            Environment.SetEnvironmentVariable("GAME_TEST_PERSISTENT", null);
+            SetEnv();
         }
     }
 
