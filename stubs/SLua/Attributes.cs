@@ -66,5 +66,12 @@ namespace SLua
         {
             return KeraLua.Lua.FromIntPtr(L).GarbageCollector((KeraLua.LuaGC)what, data);
         }
+
+        public static int lua_gettop(IntPtr L)
+        {
+            KeraLua.Lua lua;
+            LuaState.get(L, out lua);
+            return lua.GetTop();
+        }
     }
 }

@@ -154,6 +154,19 @@ namespace SLua
             }
         }
 
+        // An enum value on the type table, as SLua's enum bindings add them.
+        public static void addMember(IntPtr l, int v, string name)
+        {
+            KLua lua;
+            stateOf(l, out lua);
+            TypeReg reg = current(l);
+            lua.RawGetInteger(LuaRegistry.Index, reg.table);
+            pushString(lua, name);
+            lua.PushInteger(v);
+            lua.RawSet(-3);
+            lua.Pop(1);
+        }
+
         public static void createTypeMetatable(IntPtr l, LuaCSFunction con, Type self)
         {
             createTypeMetatable(l, con, self, null);
@@ -226,6 +239,16 @@ namespace SLua
             {
                 return 0;
             }
+        }
+
+        // No overload matched: the call fails with err.
+        public static int error(IntPtr l, string err)
+        {
+            KLua lua;
+            stateOf(l, out lua);
+            lua.PushBoolean(false);
+            pushString(lua, err);
+            return 2;
         }
 
         public static void pushValue(IntPtr l, bool b)
@@ -490,6 +513,22 @@ namespace SLua
             throw new ArgumentException("arg 1 expects self (call with ':'), got " + lua.TypeName(1));
         }
 
+        // A struct's changed copy goes back into the userdata at slot 1 (the Lua value stays the same).
+        public static void setBack(IntPtr l, object o)
+        {
+            KLua lua;
+            LuaState st = stateOf(l, out lua);
+            object old;
+            if (!userObject(lua, st, 1, out old) || old == null)
+            {
+                throw new ArgumentException("arg 1 expects self (call with ':'), got " + lua.TypeName(1));
+            }
+            int id = Marshal.ReadInt32(lua.ToUserData(1));
+            st.m_objectIds.Remove(old);
+            st.m_objects[id] = o;
+            st.m_objectIds[o] = id;
+        }
+
         public static bool checkType<T>(IntPtr l, int p, out T v)
         {
             KLua lua;
@@ -622,6 +661,10 @@ namespace SLua
                     {
                         return toStr(lua, idx);
                     }
+                    if (t == typeof(byte[]))
+                    {
+                        return lua.ToBuffer(idx, false);
+                    }
                     if ((isNumeric(t) || t.IsEnum) && lua.ToNumberX(idx).HasValue)
                     {
                         return toNumber(lua, idx, t);
@@ -738,6 +781,10 @@ namespace SLua
             if (t == typeof(Color))
             {
                 return new Color { r = field(lua, idx, "r", 0), g = field(lua, idx, "g", 0), b = field(lua, idx, "b", 0), a = field(lua, idx, "a", 1) };
+            }
+            if (t == typeof(Rect))
+            {
+                return new Rect(field(lua, idx, "x", 0), field(lua, idx, "y", 0), field(lua, idx, "width", 0), field(lua, idx, "height", 0));
             }
             int n = lua.RawLen(idx);
             if (t.IsArray)

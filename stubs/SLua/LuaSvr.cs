@@ -69,7 +69,7 @@ namespace SLua
             Assembly self = typeof(LuaBinderAttribute).Assembly;
             string selfName = self.GetName().Name;
             List<KeyValuePair<int, Type>> found = new List<KeyValuePair<int, Type>>();
-            foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (Assembly asm in System.Runtime.Loader.AssemblyLoadContext.GetLoadContext(self).Assemblies)
             {
                 if (asm != self && !asm.GetReferencedAssemblies().Any(n => n.Name == selfName))
                 {

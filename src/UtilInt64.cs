@@ -1,0 +1,9 @@
+using SLua;
+
+/// <summary>
+/// Named only in BindCustom; nothing in the game gives it members.
+/// </summary>
+[CustomLuaClass]
+public class UtilInt64
+{
+}
