@@ -88,6 +88,7 @@ public class BindingTests
             local f = function(param) count = count + 1; T_count = count end
             r.add = function(o) o.callback = {'+=', f} end
             r.remove = function(o) o.callback = {'-=', f} end
+            r.inherited = function(label) label.alpha = 0.25 return label.alpha end
             return r");
         Assert.True((bool)r["static_suffix"]);
         Assert.False((bool)r["err_ok"]);
@@ -101,6 +102,9 @@ public class BindingTests
         order.callback(null);
         ((LuaFunction)r["remove"]).call(order);
         Assert.Null(order.callback);
+        UILabel label = new GameObject("t_label").AddComponent<UILabel>();
+        Assert.Equal(0.25, Convert.ToDouble(((LuaFunction)r["inherited"]).call(label)), 3);
+        Assert.Equal(0.25f, label.alpha, 3);
     }
 
     private static object LuaObjectValue(object v)
