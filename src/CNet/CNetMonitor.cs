@@ -36,18 +36,20 @@ namespace CNet
         }
 
         /// <summary>
-        /// Resolves host; gives an IPv6 address when the host has one (an IPv6-only network),
+        /// Resolves host; gives its IPv6 address when it has no IPv4 one (an IPv6-only network),
         /// otherwise host unchanged. The port is not needed for the lookup.
         /// </summary>
         public static string GetIPv6(string host, string port)
         {
             try
             {
-                foreach (IPAddress addr in Dns.GetHostAddresses(host))
+                IPAddress[] addrs = Dns.GetHostAddresses(host);
+                if (!Array.Exists(addrs, a => a.AddressFamily == AddressFamily.InterNetwork))
                 {
-                    if (addr.AddressFamily == AddressFamily.InterNetworkV6)
+                    IPAddress v6 = Array.Find(addrs, a => a.AddressFamily == AddressFamily.InterNetworkV6);
+                    if (v6 != null)
                     {
-                        return addr.ToString();
+                        return v6.ToString();
                     }
                 }
             }
