@@ -161,6 +161,12 @@ public class CLoaderManager
             {
                 newAssetName = CDefaultAssetManager.getInstance().ReplaceToDefaultElement(assetName);
             }
+            // No other name to try: the caller gets null rather than the same load again every frame.
+            if (newAssetName == assetName)
+            {
+                fnELoad(assetName, null, actualParam);
+                return;
+            }
             LoadAsyn(newAssetName, fnELoad, isClone, isCache, actualParam, isShow);
         }
         else
