@@ -245,9 +245,11 @@ public class TimeManager : SingletonMono<TimeManager>
     public static int RunAtNewDay(ScheduleCallback callback, object args)
     {
         int offset = UtilTime.GetNextTimeStamp(0, 0, 0) - UtilTime.GetTimeStamp();
-        // offset is seconds until midnight used as an absolute startTime against
-        // realtimeSinceStartup, then it repeats every 86400 seconds.
-        return ScheduleTime(offset, 86400f, -1, callback, args, true);
+        // Starts at midnight on the realtimeSinceStartup clock; the first run is due at the start
+        // (not one interval after it), then it repeats every 86400 seconds.
+        int id = ScheduleTime(Time.realtimeSinceStartup + offset, 86400f, -1, callback, args, true);
+        SingletonMono<TimeManager>.Instance.timeScheduleDic[id].lastDealTime -= 86400f;
+        return id;
     }
 
     private class FrameSchedule
