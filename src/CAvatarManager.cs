@@ -291,6 +291,7 @@ public class CAvatarManager
     {
         if (IsHaveCAvatar(pUid))
         {
+            AvatarInfoUI.getInstance().DelHeadUI(pUid);
             // Unity's overloaded bool is false for destroyed objects, which are dropped from the
             // dictionary without being queued.
             if (m_dicAvatar[pUid])

@@ -295,15 +295,13 @@ public class CLoopScrollView : MonoBehaviour
 	private void PutItemToLoop(CLoopItemObject item)
 	{
 		item.Delete();
-		// dataIndex is set to -1 before OnItemRecycle runs, so the callback always receives -1
-		// rather than the old row.
-		item.dataIndex = -1;
 		item.widget.transform.parent = this.poolParent;
 		this.itemLoop.Enqueue(item);
 		if (this.OnItemRecycle != null)
 		{
 			this.OnItemRecycle(item.dataIndex, item.widget.transform);
 		}
+		item.dataIndex = -1;
 	}
 	public void Clear(bool pParent = true)
 	{
@@ -332,9 +330,8 @@ public class CLoopScrollView : MonoBehaviour
         }
 
         ///loop list处理
-        for (int i = 0; i < this.itemLoop.Count; i++)
+        foreach (CLoopItemObject item_Loop in this.itemLoop)
 {
-    CLoopItemObject item_Loop = itemLoop.Dequeue();
     item_Loop.widget.gameObject.SetActive(false);
 }
 

@@ -36,6 +36,11 @@ namespace UnityEngine
         private Dictionary<string, float> m_floats = new Dictionary<string, float>();
         private Dictionary<string, Texture> m_textures = new Dictionary<string, Texture>();
 
+        // A material written inline in prefab data (PrefabLoader creates it by reflection).
+        private Material()
+        {
+        }
+
         public Material(Shader shader)
         {
             m_shader = shader;
