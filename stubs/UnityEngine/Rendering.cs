@@ -36,6 +36,11 @@ namespace UnityEngine
         private Dictionary<string, float> m_floats = new Dictionary<string, float>();
         private Dictionary<string, Texture> m_textures = new Dictionary<string, Texture>();
 
+        // A material written inline in prefab or bundle JSON.
+        private Material()
+        {
+        }
+
         public Material(Shader shader)
         {
             m_shader = shader;
