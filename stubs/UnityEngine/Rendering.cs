@@ -36,7 +36,7 @@ namespace UnityEngine
         private Dictionary<string, float> m_floats = new Dictionary<string, float>();
         private Dictionary<string, Texture> m_textures = new Dictionary<string, Texture>();
 
-        // A material written inline in prefab data (PrefabLoader creates it by reflection).
+        // A material written inline in prefab or bundle JSON.
         private Material()
         {
         }
