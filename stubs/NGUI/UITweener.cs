@@ -85,11 +85,6 @@ public abstract class UITweener : MonoBehaviour
         Play(1f);
     }
 
-    public void PlayReverse()
-    {
-        Play(-1f);
-    }
-
     private void Play(float direction)
     {
         mDirection = direction;

@@ -111,20 +111,6 @@ namespace UnityEngine
             }
         }
 
-        public float normalizedTime
-        {
-            get
-            {
-                Sync();
-                return length > 0f ? m_time / length : 0f;
-            }
-            set
-            {
-                Sync();
-                m_time = value * length;
-            }
-        }
-
         public float speed
         {
             get
@@ -136,21 +122,6 @@ namespace UnityEngine
             {
                 Sync();
                 m_speed = value;
-            }
-        }
-
-        public float weight
-        {
-            get
-            {
-                Sync();
-                return m_weight;
-            }
-            set
-            {
-                Sync();
-                m_weight = value;
-                m_fadeRate = 0f;
             }
         }
 
@@ -277,11 +248,6 @@ namespace UnityEngine
         {
             AnimationState s = this[name];
             return s != null && s.enabled;
-        }
-
-        public int GetClipCount()
-        {
-            return States.Count;
         }
 
         public bool Play()

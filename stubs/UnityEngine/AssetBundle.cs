@@ -116,21 +116,6 @@ namespace UnityEngine
             return request;
         }
 
-        public bool isStreamedSceneAssetBundle
-        {
-            get { return m_scenes.Count > 0; }
-        }
-
-        public string[] GetAllAssetNames()
-        {
-            return m_assetNames.ToArray();
-        }
-
-        public string[] GetAllScenePaths()
-        {
-            return m_scenes.ToArray();
-        }
-
         public Object LoadAsset(string name)
         {
             return LoadAsset(name, typeof(Object));

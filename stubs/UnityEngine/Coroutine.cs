@@ -30,7 +30,6 @@ namespace UnityEngine
 
         public float progress { get; internal set; }
 
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     public sealed class Coroutine : YieldInstruction

@@ -170,11 +170,6 @@ namespace UnityEngine
             return Visible.keys.Contains(key);
         }
 
-        public static bool GetKeyDown(KeyCode key)
-        {
-            return Changed(s_after.keys.Contains(key), s_before.keys.Contains(key));
-        }
-
         public static bool GetKeyUp(KeyCode key)
         {
             return Changed(s_before.keys.Contains(key), s_after.keys.Contains(key));

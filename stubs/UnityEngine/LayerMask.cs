@@ -57,9 +57,5 @@ namespace UnityEngine
             return -1;
         }
 
-        public static string LayerToName(int layer)
-        {
-            return layer >= 0 && layer < 32 && s_names[layer] != null ? s_names[layer] : string.Empty;
-        }
     }
 }

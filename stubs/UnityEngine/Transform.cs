@@ -202,11 +202,6 @@ namespace UnityEngine
             return new Vector3(Div(local.x, m_localScale.x), Div(local.y, m_localScale.y), Div(local.z, m_localScale.z));
         }
 
-        public Vector3 TransformDirection(Vector3 d)
-        {
-            return rotation * d;
-        }
-
         public void LookAt(Transform target)
         {
             LookAt(target.position);
