@@ -283,8 +283,9 @@ public class SdkToolsTests
         Assert.Contains("FPS帧率", text);
         Assert.Equal(errors, Errors());
 
+        // Frames paced to real time: the ping's give-up is counted in game time.
         p.CheckPing("127.0.0.1");
-        TestGame.RunUntil(() => Events().Contains("MAINVIEW_SHOW_PING="), 8);
+        TestGame.RunUntil(() => { Thread.Sleep(20); return Events().Contains("MAINVIEW_SHOW_PING="); }, 8);
         UnityEngine.Object.Destroy(go);
         TestGame.Frames(1);
     }
