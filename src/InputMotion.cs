@@ -31,7 +31,7 @@ public class InputMotion
         get
         {
             return Application.isEditor || Application.platform == RuntimePlatform.WindowsPlayer ||
-                Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.LinuxPlayer;
+                Application.platform == RuntimePlatform.OSXPlayer;
         }
     }
 

@@ -74,8 +74,6 @@ public class AvatarTests
         File.WriteAllText(Path.Combine(TestGame.Persistent, "assets", "part_body_b01.asset"), Part);
         File.WriteAllText(Path.Combine(TestGame.Persistent, "assets", "sce_t_map.asset"), Scene);
         TestGame.Start();
-        // the desktop player the game was made for: world clicks and InputMotion both read the mouse
-        Application.platform = RuntimePlatform.WindowsPlayer;
         TestGame.WriteLua("public.map.sce_t_map", Encoding.UTF8.GetString(MapText(Rows)));
         TestGame.RunLua("t_world", @"
 T = { events = {}, arrived = {}, loaded = {} }

@@ -145,7 +145,7 @@ public class SdkToolsTests
         }
         finally
         {
-            Application.platform = RuntimePlatform.LinuxPlayer;
+            Application.platform = RuntimePlatform.WindowsPlayer;
         }
         TestGame.Frames(2);
         Assert.Equal("", Events());
@@ -276,7 +276,7 @@ public class SdkToolsTests
         }
         finally
         {
-            Application.platform = RuntimePlatform.LinuxPlayer;
+            Application.platform = RuntimePlatform.WindowsPlayer;
         }
         string text = File.ReadAllText(file);
         Assert.Contains("UID：" + SystemInfo.deviceUniqueIdentifier, text);
@@ -328,7 +328,7 @@ public class SdkToolsTests
             Application.platform = RuntimePlatform.IPhonePlayer;
             Assert.Equal(0, GameProfiler.GetBattery());
             TestGame.Frames(61);
-            Application.platform = RuntimePlatform.LinuxPlayer;
+            Application.platform = RuntimePlatform.WindowsPlayer;
             Assert.Equal(100, GameProfiler.GetBattery());
             Assert.Equal(1, GameProfiler.GetWifi());
             TestGame.Frames(1);
@@ -336,7 +336,7 @@ public class SdkToolsTests
         }
         finally
         {
-            Application.platform = RuntimePlatform.LinuxPlayer;
+            Application.platform = RuntimePlatform.WindowsPlayer;
             UnityEngine.Object.Destroy(go);
         }
         Assert.Equal(errors, Errors());
