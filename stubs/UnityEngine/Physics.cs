@@ -49,68 +49,25 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        [SerializeField]
-        private Vector3 m_Center = Vector3.zero;
-        [SerializeField]
-        private Vector3 m_Size = Vector3.one;
-
-        public Vector3 center
-        {
-            get { return m_Center; }
-            set { m_Center = value; }
-        }
-
-        public Vector3 size
-        {
-            get { return m_Size; }
-            set { m_Size = value; }
-        }
+        public Vector3 center = Vector3.zero;
+        public Vector3 size = Vector3.one;
 
         internal override Bounds LocalBox()
         {
-            return new Bounds(m_Center, m_Size);
+            return new Bounds(center, size);
         }
     }
 
     public class CapsuleCollider : Collider
     {
-        [SerializeField]
-        private Vector3 m_Center = Vector3.zero;
-        [SerializeField]
-        private float m_Radius = 0.5f;
-        [SerializeField]
-        private float m_Height = 2f;
-        [SerializeField]
-        private int m_Direction = 1;
-
-        public Vector3 center
-        {
-            get { return m_Center; }
-            set { m_Center = value; }
-        }
-
-        public float radius
-        {
-            get { return m_Radius; }
-            set { m_Radius = value; }
-        }
-
-        public float height
-        {
-            get { return m_Height; }
-            set { m_Height = value; }
-        }
-
-        // The axis the capsule runs along: 0 x, 1 y, 2 z.
-        public int direction
-        {
-            get { return m_Direction; }
-            set { m_Direction = value; }
-        }
+        public Vector3 center = Vector3.zero;
+        public float radius = 0.5f;
+        public float height = 2f;
+        public int direction = 1; // the axis the capsule runs along: 0 x, 1 y, 2 z
 
         internal override Bounds LocalBox()
         {
-            return CapsuleBox(m_Center, m_Radius, m_Height, m_Direction);
+            return CapsuleBox(center, radius, height, direction);
         }
 
         internal static Bounds CapsuleBox(Vector3 center, float radius, float height, int direction)
@@ -123,30 +80,9 @@ namespace UnityEngine
     // An upright capsule that moves by plain translation (nothing blocks it).
     public class CharacterController : Collider
     {
-        [SerializeField]
-        private Vector3 m_Center = Vector3.zero;
-        [SerializeField]
-        private float m_Radius = 0.5f;
-        [SerializeField]
-        private float m_Height = 2f;
-
-        public Vector3 center
-        {
-            get { return m_Center; }
-            set { m_Center = value; }
-        }
-
-        public float radius
-        {
-            get { return m_Radius; }
-            set { m_Radius = value; }
-        }
-
-        public float height
-        {
-            get { return m_Height; }
-            set { m_Height = value; }
-        }
+        public Vector3 center = Vector3.zero;
+        public float radius = 0.5f;
+        public float height = 2f;
 
         public CollisionFlags Move(Vector3 motion)
         {
@@ -161,7 +97,7 @@ namespace UnityEngine
 
         internal override Bounds LocalBox()
         {
-            return CapsuleCollider.CapsuleBox(m_Center, m_Radius, m_Height, 1);
+            return CapsuleCollider.CapsuleBox(center, radius, height, 1);
         }
     }
 

@@ -21,7 +21,7 @@ public class AvatarTests
 
     // Scene bundle: ground on layer Map, 12 x 12, top at y 0.5.
     private const string Scene = "{\"scenes\":{\"sce_t_map\":[{\"name\":\"ground\",\"layer\":\"Map\",\"components\":["
-        + "{\"type\":\"BoxCollider\",\"fields\":{\"m_Center\":{\"x\":6,\"y\":0,\"z\":6},\"m_Size\":{\"x\":12,\"y\":1,\"z\":12}}}]}]}}";
+        + "{\"type\":\"BoxCollider\",\"fields\":{\"center\":{\"x\":6,\"y\":0,\"z\":6},\"size\":{\"x\":12,\"y\":1,\"z\":12}}}]}]}}";
 
     // Row = x, column = z, '#' blocked: a wall at x 5 for z 0..9, cell (9,2) walled in.
     private static readonly string[] Rows =
