@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Reflection;
+using SLua;
 using UnityEngine;
 
 /// <summary>
@@ -29,7 +30,7 @@ public static class TargetValue
     }
 
     // Lua numbers arrive as double or long: they are converted to the member's type; enums take a
-    // number or a name.
+    // number or a name; a colour, vector or quaternion arrives as a table of its fields ({r=..}, {x=..}).
     private static object ToType(object value, Type type)
     {
         if (value == null || type.IsInstanceOfType(value))
@@ -40,6 +41,15 @@ public static class TargetValue
         {
             string name = value as string;
             return name != null ? Enum.Parse(type, name, true) : Enum.ToObject(type, Convert.ToInt64(value));
+        }
+        if (value is LuaTable)
+        {
+            object v = Activator.CreateInstance(type);
+            foreach (LuaTable.TablePair p in (LuaTable)value)
+            {
+                type.GetField((string)p.key).SetValue(v, Convert.ToSingle(p.value, CultureInfo.InvariantCulture));
+            }
+            return v;
         }
         return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }

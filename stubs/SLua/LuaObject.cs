@@ -493,6 +493,10 @@ namespace SLua
                     break;
                 }
             }
+            if (r == st.m_plainMt && (typeof(IList).IsAssignableFrom(t) || typeof(IDictionary).IsAssignableFrom(t)))
+            {
+                r = st.m_listMt;
+            }
             st.m_resolvedMt[t] = r;
             return r;
         }

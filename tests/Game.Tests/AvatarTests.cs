@@ -80,7 +80,7 @@ T = { events = {}, arrived = {}, loaded = {} }
 AM = CAvatarManager.getInstance()
 function T_eval(s) return load(s:match('^do%s') and s or 'return ' .. s)() end
 function HandleEvent(id, p)
-    if type(p) == 'userdata' then T.clip = p; p = p.uid end
+    if type(p) == 'userdata' then T.clip = p.ParamSe and #p.ParamSe .. p.ParamSe[1]; p = p.uid end
     table.insert(T.events, id .. '=' .. tostring(p))
 end
 function T.arrive(avatar, key)
@@ -176,7 +176,7 @@ return true");
         TestGame.RunUntil(() => Equals(Lua("T.clipEnd"), 3L));
         TestGame.Frames(2);
         Assert.Equal(new object[] { "t_clip=3" }, ((LuaTable)Lua("T.events")).Select(p => p.value).ToArray());
-        Assert.Equal(new[] { "a", "b" }, ((CClipEvent.ClipSata)Lua("T.clip")).ParamSe);
+        Assert.Equal("2b", Lua("T.clip"));
         Assert.False(CamCtrl.getInstance().shakeOrder.isShake);
         Assert.Equal(rest, cam.transform.position);
         Assert.InRange(Vector3.Distance(rest, me.transform.position), 16f, 18f);

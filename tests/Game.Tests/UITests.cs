@@ -75,6 +75,8 @@ public class UITests
             r.res = m:createUIByResource('ui_sure_alertWin_com', 'ui_t_res', 'Container_Float', 'EV_RES_SHOW')
             m:setValue('ui_noticeLb', 'ui_t_res', 'UILabel', 'text', 'hello')
             m:setValue('ui_noticeLb', 'ui_t_res', 'UILabel', 'fontSize', 24)
+            m:setValue('ui_noticeLb', 'ui_t_res', 'UILabel', 'color', {r = 0, g = 1, b = 0, a = 1})
+            m:setValue('ui_noticeLb', 'ui_t_res', 'Transform', 'localPosition', {x = 1, y = 2, z = 0})
             r.label = m:getComponent('ui_noticeLb', 'ui_t_res', 'UILabel')
             m:closeUI('ui_t_res', 'ui_t_res', 'EV_RES_CLOSE')
             m:createUI('t_view', 'ui_t_bv', nil, 'EV_BV_SHOW')
@@ -84,6 +86,8 @@ public class UITests
         Assert.Equal("Container_Float", res.transform.parent.name);
         Assert.Equal("hello", label.text);
         Assert.Equal(24, label.fontSize);
+        Assert.Equal(new Color(0f, 1f, 0f, 1f), label.color);
+        Assert.Equal(new Vector3(1f, 2f, 0f), label.transform.localPosition);
         Assert.False(res.activeSelf);
         CMonUIManager m = CMonUIManager.getInstance();
         TestGame.RunUntil(() => m.getGameObject("ui_t_bv", "ui_t_bv") != null);
@@ -154,6 +158,18 @@ public class UITests
                 Node("grid", C("UICenterOnChild"), Node("page1", ""), Node("page2", Pos(300, 0, 0))))));
         Func<string, GameObject> go = Open("t_events", "ui_t_events");
         Events();
+        LuaTable read = (LuaTable)TestGame.RunLua("t_ev_read", @"
+            local r = {}
+            local orig = HandleEvent
+            function HandleEvent(id, p)
+                if id == 'EV_POS' or id == 'EV_DROP' then
+                    local t = {n = #p}
+                    for i = 0, #p - 1 do t[#t + 1] = type(p[i]) == 'table' and ('%g,%g'):format(p[i].x, p[i].y) or p[i] end
+                    r[id] = table.concat(t, ';', 1, t.n)
+                end
+                orig(id, p)
+            end
+            return r");
 
         go("ui_send").SendMessage("OnClick");
         go("ui_press").SendMessage("OnPress", true);
@@ -199,6 +215,8 @@ public class UITests
         Assert.Equal(new object[] { "TEXT_LINK_EVENT|item7|ui_link", "TEXT_LINK_POS_EVENT|item7,120,340,0|ui_link" }, seen.GetRange(0, 2).ToArray());
         Assert.Equal(new object[] { "EV_POS", new Vector3(120f, 340f, 0f), "k_pos" }, new[] { ((object[])seen[2])[0] }.Concat((object[])((object[])seen[2])[1]));
         Assert.Equal(new object[] { "EV_DROP", new List<string> { "ui_send", "ui_dd" } }, (object[])seen[3]);
+        Assert.Equal("120,340;k_pos", read["EV_POS"]);
+        Assert.Equal("ui_send;ui_dd", read["EV_DROP"]);
         Assert.Equal(new object[] { "EV_TAB|k_tab|ui_tab" }, seen.GetRange(4, seen.Count - 4).ToArray());
         Assert.Equal(300f, go("ui_t_events").transform.Find("sv").GetComponent<UIPanel>().clipOffset.x);
         CMonUIManager.getInstance().destoryUI("ui_t_events", "ui_t_events");
