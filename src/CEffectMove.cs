@@ -82,8 +82,6 @@ public class CEffectMove : MonoBehaviour {
         }
 
         fTimePlay += Time.deltaTime;
-        // fTimePlay is never reset here, so replaying reuses the accumulated time and
-        // time-triggered effects fire at once.
         for (int i = 0; i < listEffect.Length; i++)
         {
             effectNum = listEffect[i];
@@ -111,6 +109,7 @@ public class CEffectMove : MonoBehaviour {
 
     void resetEffect()
     {
+        fTimePlay = 0;
         for (int i = 0; i < listEffect.Length; i++)
         {
             listEffect[i].isTriggered = false;

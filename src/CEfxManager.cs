@@ -95,6 +95,28 @@ public class CEfxManager
     }
 
     /// <summary>
+    /// Hands the move data to the effect's CEffectMove and starts the move: a line when data.path is
+    /// 0, else the three-point curve.
+    /// </summary>
+    public void playEffectMove(FXController fx, EffectMoveData data)
+    {
+        if (fx == null || fx.m_efxMove == null)
+        {
+            DB.LogError("CEfxManager: no CEffectMove on effect " + (fx == null ? "null" : fx.name));
+            return;
+        }
+        fx.m_efxMove.SetData(data);
+        if (data.path == 0)
+        {
+            fx.m_efxMove.PlayLine();
+        }
+        else
+        {
+            fx.m_efxMove.PlayCurve();
+        }
+    }
+
+    /// <summary>
     /// Takes back an effect that FXController.Recycle has reset. A stopped one (already parked under
     /// the pool's container) waits for the next getEffect of its name; one left running is let go.
     /// </summary>

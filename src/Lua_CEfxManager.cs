@@ -66,6 +66,23 @@ public class Lua_CEfxManager : LuaObject {
 	}
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
+	static public int playEffectMove(IntPtr l) {
+		try {
+			CEfxManager self=(CEfxManager)checkSelf(l);
+			FXController a1;
+			checkType(l,2,out a1);
+			EffectMoveData a2;
+			checkType(l,3,out a2);
+			self.playEffectMove(a1,a2);
+			pushValue(l,true);
+			return 1;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[Preserve]
 	static public int Recycle(IntPtr l) {
 		try {
 			CEfxManager self=(CEfxManager)checkSelf(l);
@@ -175,6 +192,7 @@ public class Lua_CEfxManager : LuaObject {
 		addMember(l,getInstance_s);
 		addMember(l,getEffect);
 		addMember(l,createAndPlay);
+		addMember(l,playEffectMove);
 		addMember(l,Recycle);
 		addMember(l,DeletePool);
 		addMember(l,preLoadEfx);

@@ -73,28 +73,40 @@ public class EffectTests
             CAvatarManager.getInstance():CreateAvatar(d)");
         TestGame.RunUntil(() => CAvatarManager.getInstance().GetCAvatar(7) != null);
         CAvatar target = CAvatarManager.getInstance().GetCAvatar(7);
-        foreach (bool curve in new[] { false, true })
+        // Lua plays the effect and hands it the move: path 0 a line, otherwise the curve.
+        LuaFunction fly = (LuaFunction)TestGame.RunLua("t_move_fly", @"
+            return function(holder, path, endPos)
+                local m = CEfxManager.getInstance()
+                local fx = m:getEffect('efx_t_fly', holder, true)
+                m:createAndPlay(fx)
+                local d = EffectMoveData()
+                d.startPos = {x = 0, y = 1, z = 0}
+                d.endPos = endPos
+                d.speed = 20
+                d.targetUid = 7
+                d.path = path
+                m:playEffectMove(fx, d)
+                return fx
+            end");
+        FXController first = null;
+        foreach (int path in new[] { 0, 1 })
         {
-            Transform holder = new GameObject("holder").transform;
-            FXController fx = CEfxManager.getInstance().getEffect("efx_t_fly", holder, true);
-            CEfxManager.getInstance().createAndPlay(fx);
-            EffectMoveData data = new EffectMoveData();
             // The line starts toward a stale point and turns to the avatar; the curve starts at it.
-            data.endPos = curve ? target.hookTransform.position : new Vector3(10, 0, 5);
-            data.speed = 20;
-            data.targetUid = 7;
-            fx.m_efxMove.SetData(data);
-            if (curve)
+            Transform holder = new GameObject("holder").transform;
+            FXController fx = (FXController)fly.call(holder, path, path == 0 ? new Vector3(10, 0, 5) : target.hookTransform.position);
+            Assert.Same(first ?? fx, fx);
+            first = fx;
+            // The second play is the first effect back from the pool: its trail waits for its 0.1 s again.
+            TestGame.Frames(1);
+            Assert.Equal(1, holder.childCount);
+            for (int k = 0; k < 4; k++)
             {
-                fx.m_efxMove.PlayCurve();
+                float away = Vector3.Distance(fx.transform.position, new Vector3(0, 1, 0));
+                TestGame.Frames(1);
+                Assert.True(Vector3.Distance(fx.transform.position, new Vector3(0, 1, 0)) > away + 0.2f);
             }
-            else
-            {
-                fx.m_efxMove.PlayLine();
-            }
-            TestGame.Frames(5);
-            Assert.True(curve ? fx.transform.position.z > 0.5f : Mathf.Abs(fx.transform.position.z) < 0.5f);
-            target.m_transform.position = new Vector3(10, 0, -4);
+            Assert.True(path == 1 ? fx.transform.position.z > 0.5f : Mathf.Abs(fx.transform.position.z) < 0.5f);
+            target.m_transform.position = new Vector3(10, 0, -4 * (path + 1));
             TestGame.RunUntil(() => !fx.gameObject.activeSelf, 5);
             Assert.Equal(2, holder.childCount);
             Assert.Equal("efx_t_trail", holder.GetChild(0).name);
@@ -102,6 +114,8 @@ public class EffectTests
             Assert.Equal(target.hookTransform.position, holder.GetChild(1).position);
             Assert.Equal("CacheGoContainer", fx.transform.parent.name);
         }
+        CEfxManager.getInstance().playEffectMove(CEfxManager.getInstance().getEffect("efx_t_boom", null, true), new EffectMoveData());
+        Assert.True(TestGame.Logged("no CEffectMove on effect efx_t_boom"));
     }
 
     [Fact]
