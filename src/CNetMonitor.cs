@@ -137,9 +137,8 @@ public class CNetMonitor : CNet.CNetMonitor
             return;
         }
 
-        // Lookup uses CurrentUri text. If it differs from the key passed to GetHtml, for example
-        // after a redirect or URI normalisation, the entry is never found or cleared.
-        string url = pResq.CurrentUri.ToString();
+        // The entry is stored under the link given to GetHtml, which the request keeps as written.
+        string url = pResq.Uri.OriginalString;
         ArrayList ar;
         if (!m_dicHttp.TryGetValue(url, out ar) || ar == null)
         {

@@ -26,7 +26,7 @@ public class CSaveTime : MonoBehaviour
             CMonUIManager.getInstance().sendEvent(eventID,gameObject,targetKey,gameObject.name);
             return;
         }
-        else
+        else if (time > 0)
         {
             // Reached only while time is still positive, so the event fires again if time is
             // raised later.

@@ -203,11 +203,8 @@ public class CVoiceManager
 		{
 			sjson = "播放url完成:" +  data1;
 			Debug.Log("播放url完成:" +  data1);				
-			
+			CLuaManager.getInstance().callFunction("voice_mgr.OnRecordPlaySucc",new object[]{sjson});
 		});
-		// Lua is notified right after playback is requested, before the play callback has run, so
-		// sjson still holds whatever message was set earlier.
-		CLuaManager.getInstance().callFunction("voice_mgr.OnRecordPlaySucc",new object[]{sjson});
 	}
 
 	public void RecordStopPlay()

@@ -109,6 +109,7 @@ public class SoundPlayer : MonoBehaviour
 
     public void setVolume(float _value)
     {
+        m_volume = _value;
         audioSource.volume = _value;
     }
 

@@ -162,14 +162,18 @@ public class TimeManager : SingletonMono<TimeManager>
     {
         if (startTime < Time.realtimeSinceStartup)
         {
-            // With fixTime a past start fires the callback right away, then schedules from now;
-            // with runCnt 1 that gives a second call on the next Update.
+            // With fixTime a past start fires the callback right away as the first of its runs,
+            // then schedules the rest from now.
             if (!fixTime)
             {
                 DB.LogWarning("schedule time should big than Time.realtimeSinceStartup");
                 return 0;
             }
             callback(args);
+            if (runCnt > 0 && --runCnt == 0)
+            {
+                return 0;
+            }
             startTime = Time.realtimeSinceStartup;
         }
         int id = SingletonMono<TimeManager>.Instance.GetNextScheduleId();

@@ -1,7 +1,9 @@
 // Stand-in for UnityEngine.Application, Screen and their enums (engine not available here):
-// paths from the environment, a settable platform, Quit through the frame driver, scene loading.
+// paths from the environment, a settable platform, network reachability from this machine, Quit
+// through the frame driver, scene loading.
 using System;
 using System.IO;
+using System.Net.NetworkInformation;
 
 namespace UnityEngine
 {
@@ -47,7 +49,7 @@ namespace UnityEngine
 
         public static NetworkReachability internetReachability
         {
-            get { return NetworkReachability.ReachableViaLocalAreaNetwork; }
+            get { return NetworkInterface.GetIsNetworkAvailable() ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; }
         }
 
         public static string dataPath

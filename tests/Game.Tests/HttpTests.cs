@@ -27,7 +27,7 @@ public class HttpTests
         {
             server.Route("/t/page", "page-text").Route("/t/bad", q => throw new InvalidOperationException("dropped"));
             TestGame.RunLua("t_http_html", @"
-                CNetMonitor.getInstance():GetHtml('EV_PAGE', 'https://test.server.example/t/page', 2)
+                CNetMonitor.getInstance():GetHtml('EV_PAGE', 'https://test.server.example/t/page?q=a%20b', 2)
                 CNetMonitor.getInstance():GetHtml('EV_BAD', 'https://test.server.example/t/bad', 2)");
             TestGame.RunUntil(() => TestGame.Logged("main.lua HandleEvent: EV_PAGE page-text")
                 && TestGame.Logged("Http reconnect time is zero. url : https://test.server.example/t/bad"));
@@ -35,7 +35,7 @@ public class HttpTests
             {
                 Assert.Equal(2, TestGame.Log.FindAll(l => l.Contains("reconnecting. url : https://test.server.example/t/bad")).Count);
             }
-            Assert.Single(server.Requests.FindAll(r => r == "GET /t/page"));
+            Assert.Single(server.Requests.FindAll(r => r == "GET /t/page?q=a%20b"));
             Assert.False(TestGame.Logged("HandleEvent: EV_BAD"));
         }
     }

@@ -111,14 +111,15 @@ public class LoaderTests
     public void MissingAssetFallsBackToItsDefaultName()
     {
         TestGame.Start();
-        Bundle("tu_bg_0", "{\"assets\":{\"tu_bg_0\":{\"texture\":{}}}}");
         LuaTable r = (LuaTable)TestGame.RunLua("t_loader_default", @"
             local r = {}
             local L = CLoaderManager.GetInstance()
             L:LoadAsyn('tu_bg_t404', function(name, obj) r.name = name; r.obj = obj end, false, false, nil)
             L:LoadAsyn('t_none', function(name, obj) r.none = name; r.noneObj = obj end, true, false, nil)
+            L:LoadAsyn('ui_atlas_t404', function(name, obj) r.atlas = obj end, false, false, nil)
             return r");
-        TestGame.RunUntil(() => r["name"] != null && r["none"] != null);
+        TestGame.RunUntil(() => r["name"] != null && r["none"] != null && r["atlas"] != null);
+        Assert.NotNull(((GameObject)r["atlas"]).GetComponent<UIAtlas>());
         Assert.Equal("tu_bg_0", r["name"]);
         Assert.Equal("tu_bg_0", ((Texture)r["obj"]).name);
         Assert.Null(r["noneObj"]);
@@ -188,7 +189,6 @@ public class LoaderTests
     public void SceneDependSetsTexturesByNameInStart()
     {
         TestGame.Start();
-        Bundle("tu_bg_0", "{\"assets\":{\"tu_bg_0\":{\"texture\":{}}}}");
         Bundle("tu_bg_t5", "{\"assets\":{\"tu_bg_t5\":{\"texture\":{}}}}");
         Material m = new Material((Shader)null);
         CSceneDepend d = new GameObject("t_depend").AddComponent<CSceneDepend>();

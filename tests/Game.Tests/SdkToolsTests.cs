@@ -164,6 +164,7 @@ public class SdkToolsTests
             local now = TimeManager.RunTimeEvery(30, add, 'now')
             r.removed = TimeManager.RemoveSchedule(now)
             r.again = TimeManager.RemoveSchedule(now)
+            TimeManager.RunAtServerTime(999, add, 'late')
             TimeManager.RunAtServerTime(1001, add, 'server')
             TimeManager.RunAfterTime(0.3, add, 'time')
             TimeManager.RunAfterFrame(3, add, 'frame3')
@@ -183,7 +184,7 @@ public class SdkToolsTests
         LuaFunction log = (LuaFunction)r["log"];
         TestGame.RunUntil(() => ((string)log.call()).EndsWith("server"));
         TestGame.Frames(6);
-        Assert.Equal("now|frame1|every1|frame3|every2|time|server", log.call());
+        Assert.Equal("now|late|frame1|every1|frame3|every2|time|server", log.call());
     }
 
     [Fact]

@@ -22,6 +22,7 @@ public class SoundVoiceTests
             return {m = m,
                 play = function() m:playSound('wav_1_t_bg') m:playSound('wav_t_hit') m:playSound('wav_t_hit') end,
                 res = function() m:PlaySoundByResource('wav_t_res') end,
+                vol = function() m:setSoundVolume('wav_t_res', 0.5) end,
                 mix = function() m.bgVolume = 0.5 m.normalVolume = 0.2 end,
                 stop = function() m:stopSound('wav_1_t_bg') end,
                 replay = function() m:RePlay() end,
@@ -41,10 +42,13 @@ public class SoundVoiceTests
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", TestGame.Assets);
         Assert.True(src("wav_t_res").isPlaying);
 
+        ((LuaFunction)lua["vol"]).call();
+        TestGame.Frames(2);
+        Assert.Equal(0.5f, src("wav_t_res").volume);
         ((LuaFunction)lua["mix"]).call();
         TestGame.Frames(2);
         Assert.Equal(0.5f, src("wav_1_t_bg").volume);
-        Assert.Equal(0.2f, src("wav_t_res").volume);
+        Assert.Equal(0.1f, src("wav_t_res").volume);
         // A one-shot ends with its clip (1 s here) and hides itself; the loop goes on.
         TestGame.RunUntil(() => !m.getSound("wav_t_hit").gameObject.activeSelf, 5);
         Assert.False(m.getSound("wav_t_hit").isPlay);
@@ -105,8 +109,7 @@ public class SoundVoiceTests
         Assert.Equal(url + "|", t["speech"]);
         ((LuaFunction)lua["play"]).call();
         TestGame.Frames(2);
-        Assert.NotNull(t["played"]);
-        Assert.True(TestGame.Logged("播放url完成:{\"result\":0,\"voiceUrl\":\"" + url));
+        Assert.StartsWith("播放url完成:{\"result\":0,\"voiceUrl\":\"" + url, (string)t["played"]);
         Assert.True(TestGame.Logged("\"userId\":\"token1\",\"roomId\":\"room2\""));
         Assert.True(TestGame.Logged("\"mic\":true,\"roomId\":\"room2\""));
         Assert.True(TestGame.Logged("登出队伍{\"result\":0,\"userId\":\"token1\",\"roomId\":\"room2\"}"));

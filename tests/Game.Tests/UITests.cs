@@ -211,7 +211,7 @@ public class UITests
         go("ui_dd").SendMessage("OnDragEnd");
         go("ui_tab").SendMessage("OnClick");
         TestGame.Frames(1);
-        seen = Events().FindAll(e => !"EV_SAVE|k_save|ui_save".Equals(e));
+        seen = Events();
         Assert.Equal(new object[] { "TEXT_LINK_EVENT|item7|ui_link", "TEXT_LINK_POS_EVENT|item7,120,340,0|ui_link" }, seen.GetRange(0, 2).ToArray());
         Assert.Equal(new object[] { "EV_POS", new Vector3(120f, 340f, 0f), "k_pos" }, new[] { ((object[])seen[2])[0] }.Concat((object[])((object[])seen[2])[1]));
         Assert.Equal(new object[] { "EV_DROP", new List<string> { "ui_send", "ui_dd" } }, (object[])seen[3]);
@@ -341,7 +341,7 @@ public class UITests
         ((LuaFunction)r["blood"]).call(other, "95", 2);
         TestGame.Frames(2);
         UILabel[] labels = CCamera.getInstance().uiGame.GetComponentInChildren<CFollowBlood>().GetComponentsInChildren<UILabel>().Where(l => l.alpha > 0f).ToArray();
-        Assert.Equal(new[] { "120", "B95" }, labels.Select(l => l.text).OrderBy(t => t));
+        Assert.Equal(new[] { "120 font_damage_other", "B95 font_damage_crit" }, labels.Select(l => l.text + " " + l.ambigiousFont.name).OrderBy(t => t));
 
         avatars.RemoveAvatar(7002);
         TestGame.Log.Clear();
