@@ -163,9 +163,9 @@ public class UITests
             local orig = HandleEvent
             function HandleEvent(id, p)
                 if id == 'EV_POS' or id == 'EV_DROP' then
-                    local t = {n = #p}
+                    local t = {}
                     for i = 0, #p - 1 do t[#t + 1] = type(p[i]) == 'table' and ('%g,%g'):format(p[i].x, p[i].y) or p[i] end
-                    r[id] = table.concat(t, ';', 1, t.n)
+                    r[id] = table.concat(t, ';')
                 end
                 orig(id, p)
             end
