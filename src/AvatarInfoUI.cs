@@ -316,6 +316,8 @@ public class AvatarInfoUI :MonoBehaviour {
         if (pData == null) { return; }
         pData.offsetX = 0;
         pData.offsetY = 0;
+        pData.isInit = false;
+        pData.lastPos = Vector3.zero;
     }
 
     /// <summary>

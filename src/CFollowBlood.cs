@@ -384,7 +384,7 @@ public class CFollowBlood : MonoBehaviour
 		}
 		if (mWaitList.Count > 0)
 		{
-			int i = mWaitList.Count - 1;
+			int i = 0;
 			Entry ent = mWaitList[i];
 			// The start time is reset on release, so waiting time does not shorten the animation.
 			ent.time = RealTime.time;

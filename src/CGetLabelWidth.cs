@@ -18,7 +18,7 @@ public class CGetLabelWidth
 		float fSize = 0.0f;
 		for(int i = 0; i < str.Length; ++i)
 		{
-			f.GetCharacterInfo(str[i], out characterInfo, label.fontSize);
+			f.GetCharacterInfo(str[i], out characterInfo, label.fontSize, label.fontStyle);
 			fSize += characterInfo.width;
 		}
 		return fSize;

@@ -245,8 +245,9 @@ public class CMeshRenderAnimation : MonoBehaviour
             }
 
             // The material is checked every frame because ClearReference or SetAtlasName can null
-            // it while the atlas is found again later.
-            if (meshRenderer.sharedMaterial != atlas.spriteMaterial) {
+            // it while the atlas is found again later. Its texture is compared, since with
+            // renderQueue set the renderer holds its own copy of the atlas material.
+            if (meshRenderer.sharedMaterial == null || meshRenderer.sharedMaterial.mainTexture != atlas.texture) {
                 meshRenderer.sharedMaterial = atlas.spriteMaterial;
                 if (renderQueue > 0)
                 {

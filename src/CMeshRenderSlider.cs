@@ -49,9 +49,23 @@ public class CMeshRenderSlider : MonoBehaviour
         meshFilter = GetComponent<MeshFilter>();
     }
 
+    // The mesh and the material copies CreateMesh made belong to this slider alone.
+    private void OnDestroy()
+    {
+        if (m_mesh != null) {
+            Destroy(m_mesh);
+            if (renderQueue > 0) {
+                foreach (Material mat in meshRenderer.materials) Destroy(mat);
+            }
+        }
+    }
+
     [ContextMenu("Reset Mesh")]
     void CreateMesh()
     {
+        if (m_mesh != null) {
+            UtilGameObject.DestroySelf(m_mesh);
+        }
         m_mesh = new Mesh();
 
         m_mesh.vertices = SetVertives();
@@ -171,8 +185,8 @@ public class CMeshRenderSlider : MonoBehaviour
                     meshRenderer.enabled = true;
                 }
 
-                // The first positive value only builds the mesh at full width; the scale for that
-                // value is applied on the next change, not here.
+                // The first positive value builds the mesh at full width; the scale for the value is
+                // applied below, for this and every later change.
                 if (m_mesh == null)
                 {
                     // width and height are in pixels at 100 px per unit, e.g. 200x20 gives a 2 x
@@ -209,14 +223,12 @@ public class CMeshRenderSlider : MonoBehaviour
 
                     meshFilter.mesh.RecalculateBounds();
                 }
-                else
-                {
-                    // The bar shrinks by scaling X and shifting left by half the lost width, e.g.
-                    // value 0.6 gives scale 0.6 and x -0.2, which keeps the left edge fixed only
-                    // when the parent-space width is 1.
-                    transform.localScale = new Vector3(value, transform.localScale.y, transform.localScale.z);
-                    transform.localPosition = new Vector3(-(1f - value) * 0.5f, transform.localPosition.y, transform.localPosition.z);
-                }
+
+                // The bar shrinks by scaling X and shifting left by half the lost width, e.g.
+                // width 200 (a 2 unit mesh) and value 0.6 give scale 0.6 and x -0.4, which keeps
+                // the left edge fixed.
+                transform.localScale = new Vector3(value, transform.localScale.y, transform.localScale.z);
+                transform.localPosition = new Vector3(-(1f - value) * meshSizeX * 0.5f, transform.localPosition.y, transform.localPosition.z);
             }
             else
             {

@@ -75,8 +75,8 @@ public class CMonGrid : MonoBehaviour
                 Debug.LogError("No Grid Prefab!");
                 return;
             }
-            // A fresh template copy is created on every call. Its "_1" suffix is what item names
-            // are derived from.
+            // A fresh template copy is created on every call and destroyed once the items are made.
+            // Its "_1" suffix is what item names are derived from.
             m_goFirst = GameObject.Instantiate(itemPrefab) as GameObject;
             m_goFirst.name = m_goFirst.name + "_1";
 
@@ -117,6 +117,7 @@ public class CMonGrid : MonoBehaviour
                     }
                 }
             }
+            Destroy(m_goFirst);
         }
     }
 
@@ -281,13 +282,17 @@ public class CMonGrid : MonoBehaviour
     }
 
     /// <summary>
-    /// Replaces the list only when its count differs from m_nSize. Old entries are dropped without
-    /// being destroyed, and checkItem then adds all m_nSize items.
+    /// Replaces the list only when its count differs from m_nSize. Old entries are destroyed, and
+    /// checkItem then adds all m_nSize items.
     /// </summary>
     public void initData()
     {
         if (m_lstItems == null || m_lstItems.Count != m_nSize)
         {
+            if (m_lstItems != null)
+            {
+                delItem(m_lstItems.Count);
+            }
             m_lstItems = new List<GameObject>();
             size = m_nSize;
             checkItem();

@@ -127,14 +127,14 @@ public class CMonUIManager : ICViewBase
             m_uiPools.Add(data.m_strViewName, hsTable);
         }
 
-        // Inactive children are included, so hidden widgets are still registered. The root's own
-        // name is the view name, so it is registered only if that name starts with "ui_".
+        // Inactive children are included, so hidden widgets are still registered. The root is
+        // registered under the view name whatever its prefix, so createUI finds it again.
         Transform[] lstTransfor = go.GetComponentsInChildren<Transform>(true);
         foreach (Transform tran in lstTransfor)
         {
             // The first object found under a name wins. Later duplicates are ignored instead of
             // throwing from Hashtable.Add.
-            if (tran.name.StartsWith("ui_") && hsTable[tran.name] == null)
+            if ((tran.name.StartsWith("ui_") || tran == childTransform) && hsTable[tran.name] == null)
             {
                 hsTable.Add(tran.name, tran.gameObject);
             }

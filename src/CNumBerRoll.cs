@@ -46,6 +46,7 @@ public class CNumBerRoll : MonoBehaviour {
 			ht.Add("speed", speed);
 			ht.Add("position", endPos);
 			ht.Add("oncomplete", "OnComplete");
+			ht.Add("oncompletetarget", gameObject);
 			ht.Add("onupdate","OnUpdateTween");
 			ht.Add("onupdatetarget",gameObject);
 			ht.Add("onupdateparams",ht);

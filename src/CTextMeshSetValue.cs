@@ -16,10 +16,10 @@ public class CTextMeshSetValue : MonoBehaviour {
 
     void Awake()
     {
-        if (tms == null)
+        if (UtilArray.IsNullOrEmpty(tms))
         {
-            // An empty list set in the inspector is kept as is; only a null list is filled from
-            // the children, including inactive ones.
+            // A null or empty list (no meshes set in the inspector) is filled from the children,
+            // including inactive ones.
             tms = new List<TextMesh>(GetComponentsInChildren<TextMesh>(true));
         }
 

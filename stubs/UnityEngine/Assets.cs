@@ -80,7 +80,7 @@ namespace UnityEngine
         {
         }
 
-        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size)
+        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style)
         {
             info = new CharacterInfo { width = ch >= 0x2E80 ? size : size / 2 };
             return true;

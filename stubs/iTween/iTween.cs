@@ -90,7 +90,7 @@ public class iTween : MonoBehaviour
             return;
         }
         Finish();
-        SendCallback("oncomplete", null, null);
+        SendCallback("oncomplete", m_args["oncompletetarget"] as GameObject, null);
     }
 
     // Start values are taken when the delay has passed, as iTween does.

@@ -98,6 +98,14 @@ public class UITests
         TestGame.Frames(2);
         Assert.Null(m.getGameObject("ui_t_bv", "ui_t_bv"));
         Assert.Equal(new object[] { "EV_RES_SHOW||ui_t_res", "EV_RES_CLOSE||ui_t_res", "EV_BV_SHOW||ui_t_bv", "EV_RES_SHOW2||ui_t_res", "EV_BV_DESTROY||ui_t_bv" }, Events().ToArray());
+        // A view named without "ui_" is found again, not loaded a second time.
+        Transform main = CCamera.getInstance().uiRoot.transform.Find("Container_Main");
+        m.createUI("t_view", "t_plain");
+        TestGame.RunUntil(() => main.Find("t_plain") != null);
+        m.createUI("t_view", "t_plain");
+        TestGame.Frames(5);
+        Assert.Equal(1, Enumerable.Range(0, main.childCount).Count(i => main.GetChild(i).name == "t_plain"));
+        m.destoryUI("t_plain", "t_plain");
     }
 
     [Fact]
@@ -350,6 +358,15 @@ public class UITests
         Assert.Equal(new Vector3(2000f, 2000f, 0f), head.localPosition);
         Assert.False(follow.enabled);
         Assert.DoesNotContain(TestGame.Log, l => l.StartsWith("Exception"));
+
+        // The player's own head UI, dropped and added again on its reused record, is placed again.
+        AvatarInfoUI ui = AvatarInfoUI.getInstance();
+        ui.AddHeadUI(7001);
+        TestGame.Frames(1);
+        ui.DelHeadUI(7001);
+        ui.AddHeadUI(7001);
+        TestGame.Frames(1);
+        Assert.Equal(HeadPlace(ui.GetHeadUI(7001).transform, me), ui.GetHeadUI(7001).transform.localPosition);
     }
 
     private static string Pos(float x, float y, float z)
@@ -382,10 +399,10 @@ public class UITests
                 Node("tl", Pos(-1, 1, 10)), Node("br", Pos(1, -1, 10))),
             Node("ui_roll", C("CNumBerRoll")),
             Node("ui_grid", C("CMonGrid", "'m_sItemFileName':{'asset':'t_fx_item'},'m_nSize':3")),
-            Node("ui_anim", C("MeshRenderer") + "," + C("MeshFilter") + "," + C("CMeshRenderAnimation", "'spritePrefix':'run_'")),
+            Node("ui_anim", C("MeshRenderer") + "," + C("MeshFilter") + "," + C("CMeshRenderAnimation", "'spritePrefix':'run_','renderQueue':3100")),
             Node("ui_hp", C("CMeshRenderSliderProcess", "'headBlood':{'ref':'ui_hp/h','type':'CMeshRenderSlider'},'backBlood':{'ref':'ui_hp/b','type':'CMeshRenderSlider'}"),
                 Node("h", slider), Node("b", slider)),
-            Node("ui_tm", C("TextMesh") + "," + C("CTextMeshSetValue")),
+            Node("ui_tm", C("TextMesh") + "," + C("CTextMeshSetValue", "'tms':[]")),
             Node("ui_tex", C("UITexture") + "," + C("TextureAnimation", "'nameFolder':'texture','namePrefix':'logo_denglu','totalFrame':3,'TargetFrame':2,'eventID':'EV_TEX','fps':40")),
             Node("ui_load", C("UILoadProgress"), Node("bar", C("UISlider", "'mValue':0")))),
             ",'t_fx_item':{'prefab':" + Node("item", C("UIButton")) + "}");
@@ -431,7 +448,20 @@ public class UITests
         Assert.Equal(1f, go("ui_arrow").GetComponentInChildren<UISprite>().alpha);
         Assert.Equal(Color.red, go("ui_gray").GetComponentInChildren<UILabel>().color);
         Assert.Equal(new[] { "item(Clone)_1", "item(Clone)_2", "item(Clone)_3" }, go("ui_grid").GetComponentsInChildren<UIButton>().Select(b => b.btnKey));
+        go("ui_grid").GetComponent<CMonGrid>().size = 2;
+        go("ui_grid").GetComponent<CMonGrid>().resetAll();
+        TestGame.Frames(1);
+        Assert.Equal(new[] { "item(Clone)_1", "item(Clone)_2" }, go("ui_grid").GetComponentsInChildren<UIButton>().Select(b => b.btnKey));
+        Assert.Same(go("ui_grid").transform, GameObject.Find("item(Clone)_1").transform.parent);
         Assert.InRange(go("ui_hp").transform.Find("b").GetComponent<CMeshRenderSlider>().value, 0.41f, 0.7f);
+        Transform bar = go("ui_hp").transform.Find("h");
+        Assert.Equal(new Vector3(0.4f, 1f, 1f), bar.localScale);
+        Assert.Equal(-0.6f, bar.localPosition.x, 3);
+        Assert.Equal("<b>hp</b>", go("ui_tm").GetComponent<TextMesh>().text);
+        Material animMat = go("ui_anim").GetComponent<MeshRenderer>().sharedMaterial;
+        TestGame.Frames(1);
+        Assert.Same(animMat, go("ui_anim").GetComponent<MeshRenderer>().sharedMaterial);
+        Assert.Equal(3100, animMat.renderQueue);
         Assert.Equal(0.5f, go("ui_load").GetComponentInChildren<UIProgressBar>().value);
         Assert.Contains(Events(), e => e is object[] && "EV_TEX".Equals(((object[])e)[0]));
         Assert.DoesNotContain(TestGame.Log.Skip(logged), l => l.StartsWith("Exception") || l.StartsWith("Error"));
