@@ -28,13 +28,16 @@ public class CBadWordChecker
 	/// </summary>
 	public void InitWord() 
 	{
-		tf = new TrieFilter();
+		if(bText == null)
+		{
+			tf = new TrieFilter();
+		}
 		CMainwork.getInstance().StartCoroutine(getBadWordText());
 	}
 
 	IEnumerator getBadWordText()
 	{
-		// bText is set once loading succeeds, so a second InitWord builds a new empty filter and
+		// bText is set once loading succeeds, so a second InitWord keeps the loaded filter and
 		// does not reload words.
 		if(bText == null && !string.IsNullOrEmpty(fileName))
 		{
@@ -73,7 +76,10 @@ public class CBadWordChecker
 
 	public string replaceBadWord(string text)
 	{
-		// Throws if InitWord has never run, unlike the two check methods.
+		if(tf == null)
+		{
+			InitWord();
+		}
 		return tf.Replace(text, '*');
 	}
 

@@ -114,6 +114,10 @@ public class CLoaderManager
                 newAssetName = CDefaultAssetManager.getInstance().ReplaceToDefaultElement(assetName);
             }
             result = CLoader.CLoaderManager.GetInstance().ABLoadSync<T>(newAssetName, isClone, isCache);
+            if (result != null && result.GetType() == typeof(GameObject))
+            {
+                (result as GameObject).SetActive(isShow);
+            }
         }
 
         return result;

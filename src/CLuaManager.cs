@@ -73,6 +73,7 @@ public class CLuaManager : MonoBehaviour
             if (m_LuaState != null)
             {
                 m_LuaState.Dispose();
+                m_LuaState = null;
             }
         }
     }

@@ -34,7 +34,8 @@ public class TimeManager : SingletonMono<TimeManager>
         for (int idx = 0; idx < keyList.Count; idx++)
         {
             int id = keyList[idx];
-            FrameSchedule schedule = frameScheduleDic[id];
+            FrameSchedule schedule;
+            frameScheduleDic.TryGetValue(id, out schedule);
             if (schedule == null)
             {
                 removeList.Add(id);
@@ -89,7 +90,8 @@ public class TimeManager : SingletonMono<TimeManager>
         for (int idx = 0; idx < keyList.Count; idx++)
         {
             int id = keyList[idx];
-            TimeSchedule schedule = timeScheduleDic[id];
+            TimeSchedule schedule;
+            timeScheduleDic.TryGetValue(id, out schedule);
             if (schedule == null)
             {
                 removeList.Add(id);

@@ -204,6 +204,21 @@ public class SdkToolsTests
     }
 
     [Fact]
+    public void ScheduleCallbackMayCancelAnotherDueInTheSamePass()
+    {
+        TestGame.Start();
+        int frames = 0, times = 0, f1 = 0, f2 = 0, t1 = 0, t2 = 0;
+        f1 = TimeManager.RunAfterFrame(0, o => { frames++; TimeManager.RemoveSchedule(f2); }, null);
+        f2 = TimeManager.RunAfterFrame(0, o => { frames++; TimeManager.RemoveSchedule(f1); }, null);
+        t1 = TimeManager.RunAfterTime(0.05f, o => { times++; TimeManager.RemoveSchedule(t2); }, null);
+        t2 = TimeManager.RunAfterTime(0.05f, o => { times++; TimeManager.RemoveSchedule(t1); }, null);
+        TestGame.RunUntil(() => times > 0);
+        TestGame.Frames(3);
+        Assert.Equal(1, frames);
+        Assert.Equal(1, times);
+    }
+
+    [Fact]
     public void BadWordsLoadOverFramesFromTheWordFileAndAreFoundAndMasked()
     {
         TestGame.Start();
@@ -225,11 +240,15 @@ public class SdkToolsTests
                     c:HasBadWord('clean'), c:IndexOfFirstBadWord('clean'), c:HasBadWord('')
             end
             r.kind = function() return c:CheckStrType('abc中文123'), c:CheckStrType('a b'), c:GetStrLen('中文a') end
+            r.again = function() c:InitWord() return c:HasBadWord('坏蛋') end
             return r");
         Assert.False((bool)r["early"]);
         TestGame.Frames(4);
         Assert.Equal("True 2 a ******* **! False -1 False", Values(r, "check"));
         Assert.Equal("True False 5.34", Values(r, "kind"));
+        // A second InitWord keeps the loaded words; replacing before any init loads like the checks do.
+        Assert.Equal("True", Values(r, "again"));
+        Assert.Equal("clean", new CBadWordChecker().replaceBadWord("clean"));
     }
 
     // Every result of a Lua function of the table, space separated (numbers as %g, booleans as True/False).
