@@ -330,8 +330,8 @@ public class CEffectMove : MonoBehaviour {
                 endPos = tAva.m_transform.position;
                 endPos.y = CSceneManager.getFloorY(endPos.x, endPos.z);
             }
-            // Curve retarget threshold is 0.9. The path is removed, so after the first retarget
-            // the effect flies straight to the new point.
+            // Curve retarget threshold is 0.9. The path and the delay are removed, so after the first
+            // retarget the effect flies straight to the new point at once.
             if (tAva != null && Vector3.Distance(moveData.endPos, endPos) > 0.9f)
             {
                 cavatar = CAvatarManager.getInstance().GetCAvatar(moveData.targetUid);
@@ -339,6 +339,7 @@ public class CEffectMove : MonoBehaviour {
                 {
                     moveData.endPos = endPos;
                     pArgs.Remove("path");
+                    pArgs.Remove("delay");
                     pArgs["position"] = moveData.endPos;
                     if (moveData.isLookAt) {
                         efxTransform.LookAt(moveData.endPos);

@@ -27,6 +27,11 @@ public class Efx_RenderColor : BaseEffect
     {
         if (m_render != null)
         {
+            // Lazy set-up for when Start found renderers already set and skipped onInit.
+            if (length == 0)
+            {
+                onInit();
+            }
             m_fCureFactor = colorCure.Evaluate(DurationRate);
             // Example: with curve 0.5, white to black gives mid grey; at 0 the colour is from.
             m_Color = (1 - m_fCureFactor) * from + m_fCureFactor * to;

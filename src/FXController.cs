@@ -414,10 +414,13 @@ public class FXController : MonoBehaviour
 
     /// <summary>
     /// A disable outside Recycle still takes this effect off the shown count, so the count does not
-    /// leak.
+    /// leak. Disabling only this component (stop with remove_parent false, play of a loop) leaves
+    /// the effect shown and counted.
     /// </summary>
     void OnDisable()
     {
+        if (!enabled)
+            return;
         if(!isRecycle)
         {
             isDisable = true;

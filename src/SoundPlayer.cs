@@ -104,7 +104,7 @@ public class SoundPlayer : MonoBehaviour
     {
         m_isPlay = false;
         audioSource.Stop();
-        gameObject.SetActive(true);
+        gameObject.SetActive(false);
     }
 
     public void setVolume(float _value)

@@ -114,6 +114,17 @@ public class EffectTests
             Assert.Equal(target.hookTransform.position, holder.GetChild(1).position);
             Assert.Equal("CacheGoContainer", fx.transform.parent.name);
         }
+        // A curve waits its delay once; when the avatar moves it flies on at once.
+        FXController late = CEfxManager.getInstance().getEffect("efx_t_fly", new GameObject("holder").transform, true);
+        CEfxManager.getInstance().createAndPlay(late);
+        CEfxManager.getInstance().playEffectMove(late, new EffectMoveData { startPos = new Vector3(0, 1, 0), endPos = target.hookTransform.position, speed = 20, targetUid = 7, path = 1, delay = 0.5f });
+        TestGame.Frames(20);
+        target.m_transform.position = new Vector3(10, 0, 4);
+        TestGame.Frames(1);
+        Vector3 at = late.transform.position;
+        TestGame.Frames(3);
+        Assert.True(Vector3.Distance(late.transform.position, at) > 1.5f);
+        TestGame.RunUntil(() => !late.gameObject.activeSelf, 5);
         CEfxManager.getInstance().playEffectMove(CEfxManager.getInstance().getEffect("efx_t_boom", null, true), new EffectMoveData());
         Assert.True(TestGame.Logged("no CEffectMove on effect efx_t_boom"));
     }
@@ -209,6 +220,20 @@ public class EffectTests
         TestGame.Frames(2);
         Assert.Equal(1L, t["cb"]);
         Assert.Equal(System.Convert.ToInt32(r["base"]), CEfxManager.getInstance().curShowCount);
+        // Stopping only the controller (remove_parent false) or playing a loop keeps the effect shown and counted.
+        fx = CEfxManager.getInstance().getEffect("efx_t_ctl", null, false);
+        fx.isSkill = true;
+        fx.remove_parent = false;
+        CEfxManager.getInstance().createAndPlay(fx);
+        fx.stop();
+        Assert.True(fx.gameObject.activeSelf && !fx.IsPlay);
+        fx.play();
+        fx.IsLoop = true;
+        fx.play();
+        Assert.True(fx.gameObject.activeSelf && !fx.IsPlay);
+        Assert.Equal(System.Convert.ToInt32(r["base"]) + 1, CEfxManager.getInstance().curShowCount);
+        fx.Recycle();
+        Assert.Equal(System.Convert.ToInt32(r["base"]), CEfxManager.getInstance().curShowCount);
     }
 
     [Fact]
@@ -224,6 +249,8 @@ public class EffectTests
                 {'type':'Efx_TramsPosition','fields':{'to':{'x':2},'spaceWorld':false,'duration':1}},
                 {'type':'Efx_TramsScale','fields':{'from':{'x':1,'y':1,'z':1},'to':{'x':3,'y':3,'z':3},'duration':1}},
                 {'type':'Efx_TramsEular','fields':{'to':{'y':90},'spaceWorld':false,'duration':1}}]},
+              {'name':'col','components':[{'type':'MeshRenderer','fields':{'sharedMaterial':{'name':'c'}}},
+                {'type':'Efx_RenderColor','fields':{'m_render':[{'ref':'col','type':'MeshRenderer'}],'to':{'r':0,'g':0,'b':0},'duration':1}}]},
               {'name':'uv','components':[{'type':'MeshRenderer','fields':{'sharedMaterial':{'asset':'mat'}}},{'type':'Efx_RenderUVOffset','fields':{'to':{'x':1},'duration':1}}]},
               {'name':'fall','components':[{'type':'MeshRenderer','fields':{'sharedMaterial':{'name':'f'}}},
                 {'type':'EfxAlpahFallOff','fields':{'alphaStart':1,'renderObject':[],'duration':5}}]},
@@ -243,6 +270,8 @@ public class EffectTests
         Assert.True(fx.transform.Find("anim").GetComponent<Animation>().IsPlaying("fly"));
         Assert.InRange(mat.GetColor("_TintColor").a, 0.3f, 0.7f);
         Assert.InRange(mat.GetColor("_Color").r, 0.3f, 0.7f);
+        // Renderers set in the data: the colour still blends.
+        Assert.InRange(fx.transform.Find("col").GetComponent<Renderer>().sharedMaterial.GetColor("_Color").r, 0.3f, 0.7f);
         Assert.InRange(mat.mainTextureOffset.x, 0.3f, 0.7f);
         Assert.InRange(mesh.localPosition.x, 0.6f, 1.4f);
         Assert.InRange(mesh.localScale.x, 1.6f, 2.4f);
