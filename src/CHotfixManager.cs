@@ -243,6 +243,10 @@ public class CHotfixManager : MonoBehaviour
             if(!req.CurrentUri.AbsoluteUri.Equals(URL))
             {
                 Debug.LogError(string.Format("Request finished Fail Maybe is 404 {0}",req.CurrentUri.AbsoluteUri));
+                if (req.State != BestHTTP.HTTPRequestStates.Processing)
+                {
+                    DownloadZipFail();
+                }
                 return;
             }
             switch (req.State)
@@ -272,6 +276,7 @@ public class CHotfixManager : MonoBehaviour
                     {
                         Debug.LogWarning(string.Format("Request finished Successfully, but the server sent an error. Status Code: {0}-{1} Message: {2}",resp.StatusCode,resp.Message,resp.DataAsText));
                         m_request = null;
+                        DownloadZipFail();
                     }
                     break;
 
@@ -279,24 +284,28 @@ public class CHotfixManager : MonoBehaviour
                 case BestHTTP.HTTPRequestStates.Error:
                     Debug.LogError("Request Finished with Error! " + (req.Exception != null ? (req.Exception.Message + "\n" + req.Exception.StackTrace) : "No Exception"));
                     m_request = null;
+                    DownloadZipFail();
                     break;
 
                     // The request aborted, initiated by the user.
                 case BestHTTP.HTTPRequestStates.Aborted:
                     Debug.LogWarning("Request Aborted!");
                     m_request = null;
+                    DownloadZipFail();
                     break;
 
                     // Connecting to the server is timed out.
                 case BestHTTP.HTTPRequestStates.ConnectionTimedOut:
                     Debug.LogError("Connection Timed Out!");
                     m_request = null;
+                    DownloadZipFail();
                     break;
 
                     // The request didn't finished in the given time.
                 case BestHTTP.HTTPRequestStates.TimedOut:
                     Debug.LogError("Processing the request Timed Out!");
                     m_request = null;
+                    DownloadZipFail();
                     break;
             }
         });  
@@ -305,6 +314,14 @@ public class CHotfixManager : MonoBehaviour
         m_request.StreamFragmentSize = 4096;
         m_request.Send();
 
+    }
+
+    // A zip that cannot be had ends the update: the game starts on the version it has.
+    void DownloadZipFail()
+    {
+        m_hotfixFn();
+        CLoadSlider.Instance().CloseLoadSliderUI();
+        Destroy(m_instance);
     }
 
     private void UpdateDownLoadProgress(List<byte[]> fragments, string savePath)

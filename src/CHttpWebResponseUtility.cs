@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using SLua;
@@ -6,11 +7,29 @@ using BestHTTP;
 
 /// <summary>
 /// Static HTTP helpers callable from Lua. Each request retries itself from its completion callback
-/// on timeout or error, and never gives up.
+/// on timeout, error or an error status, at most RETRY_MAX times.
 /// </summary>
 [CustomLuaClass]
 public class CHttpWebResponseUtility : MonoBehaviour
 {
+    private const int RETRY_MAX = 3;
+    // Failed attempts of each address since its last success.
+    private static Dictionary<string, int> s_retryTimes = new Dictionary<string, int>();
+
+    // Counts a failed attempt of url; false, and the count dropped, once it has been sent again RETRY_MAX times.
+    private static bool CanRetry(string url)
+    {
+        int times;
+        s_retryTimes.TryGetValue(url, out times);
+        if (times >= RETRY_MAX)
+        {
+            s_retryTimes.Remove(url);
+            return false;
+        }
+        s_retryTimes[url] = times + 1;
+        return true;
+    }
+
     /// <summary>
     /// HttpGet下载
     /// </summary>
@@ -22,24 +41,26 @@ public class CHttpWebResponseUtility : MonoBehaviour
             return;
         }
         DB.LogError("HttpGet: " + url);
-        // The callback owns the retry. A failed GET calls HttpGet again with the same URI, so a
-        // host that never answers keeps producing new requests.
+        // The callback owns the retry. A failed GET calls HttpGet again with the same URI, up to
+        // RETRY_MAX times.
         HTTPRequest mHttpGetReq = new HTTPRequest(new Uri(url), HTTPMethods.Get, HttpRespGetDelegate);
         mHttpGetReq.Send();
     }
 
     /// <summary>
     /// Only Finished, TimedOut, ConnectionTimedOut and Error are handled. Aborted and any other
-    /// state end the request silently. Finished is logged as success whatever the HTTP status code.
+    /// state end the request silently. Finished with an error status code counts as a failure.
     /// </summary>
     private static void HttpRespGetDelegate(HTTPRequest pResq, HTTPResponse pResp)
     {
-        if (pResq.State == HTTPRequestStates.Finished)
+        if (pResq.State == HTTPRequestStates.Finished && pResp.IsSuccess)
         {
+            s_retryTimes.Remove(pResq.CurrentUri.ToString());
             DB.LogError("请求成功===" + pResq.CurrentUri.ToString());
         }
-        else if (pResq.State == HTTPRequestStates.TimedOut ||
+        else if ((pResq.State == HTTPRequestStates.TimedOut || pResq.State == HTTPRequestStates.Finished ||
             pResq.State == HTTPRequestStates.ConnectionTimedOut || pResq.State == HTTPRequestStates.Error)
+            && CanRetry(pResq.CurrentUri.ToString()))
         {
             UnityEngine.Debug.LogError("Http connect is timeout. reconnecting!!!");
             string url = pResq.CurrentUri.ToString();
@@ -66,24 +87,26 @@ public class CHttpWebResponseUtility : MonoBehaviour
 
     private static void HttpRespPostDelegate(HTTPRequest pResq, HTTPResponse pResp)
     {
-        if (pResq.State == HTTPRequestStates.Finished)
+        if (pResq.State == HTTPRequestStates.Finished && pResp.IsSuccess)
         {
+            s_retryTimes.Remove(pResq.CurrentUri.ToString());
             DB.LogError("请求成功===" + pResq.CurrentUri.ToString());
         }
-        else if (pResq.State == HTTPRequestStates.TimedOut ||
+        else if ((pResq.State == HTTPRequestStates.TimedOut || pResq.State == HTTPRequestStates.Finished ||
             pResq.State == HTTPRequestStates.ConnectionTimedOut || pResq.State == HTTPRequestStates.Error)
+            && CanRetry(pResq.CurrentUri.ToString()))
         {
             UnityEngine.Debug.LogError("Http connect is timeout. reconnecting!!!");
             string url = pResq.CurrentUri.ToString();
-            // Same unbounded retry as the GET path. The POST carries no body in either attempt.
+            // Same bounded retry as the GET path. The POST carries no body in either attempt.
             HttpPost(url);
         }
     }
 
     /// <summary>
     /// Lua table entries become "key=value" pairs joined by '&amp;' and appended after '?'. For
-    /// example {a=1,b=2} gives "url?a=1&amp;b=2", in table iteration order, without URL-encoding. A
-    /// URL that already has a query string gets a second '?'.
+    /// example {a=1,b=2} gives "url?a=1&amp;b=2", in table iteration order, values URL-encoded. A
+    /// URL that already has a query string gets them after '&amp;'.
     /// </summary>
     public static void HttpPostLua(string url, LuaTable tbl)
     {
@@ -104,15 +127,15 @@ public class CHttpWebResponseUtility : MonoBehaviour
                 if (isFirst)
                 {
                     isFirst = false;
-                    data.AppendFormat("{0}={1}", kv.key, kv.value);
+                    data.AppendFormat("{0}={1}", kv.key, Uri.EscapeDataString(kv.value.ToString()));
                 }
                 else
                 {
-                    data.AppendFormat("&{0}={1}", kv.key, kv.value);
+                    data.AppendFormat("&{0}={1}", kv.key, Uri.EscapeDataString(kv.value.ToString()));
                 }
             }
-            // With an empty table this still appends a bare "?".
-            url += ("?" + data.ToString());
+            // With an empty table this still appends a bare "?" (or "&").
+            url += ((url.Contains("?") ? "&" : "?") + data.ToString());
         }
 
         DB.Log("HttpPostLua url : " + url);
@@ -123,12 +146,14 @@ public class CHttpWebResponseUtility : MonoBehaviour
 
     private static void HttpPostLuaRespDelegate(HTTPRequest pResq, HTTPResponse pResp)
     {
-        if (pResq.State == HTTPRequestStates.Finished)
+        if (pResq.State == HTTPRequestStates.Finished && pResp.IsSuccess)
         {
+            s_retryTimes.Remove(pResq.CurrentUri.ToString());
             DB.Log("HttpPostLuaRespDelegate connect succeed: " + pResq.CurrentUri.ToString());
         }
-        else if (pResq.State == HTTPRequestStates.TimedOut ||
+        else if ((pResq.State == HTTPRequestStates.TimedOut || pResq.State == HTTPRequestStates.Finished ||
             pResq.State == HTTPRequestStates.ConnectionTimedOut || pResq.State == HTTPRequestStates.Error)
+            && CanRetry(pResq.CurrentUri.ToString()))
         {
             DB.LogError("HttpPostLuaRespDelegate connect fail. reconnecting!!!");
             string url = pResq.CurrentUri.ToString();
@@ -160,14 +185,14 @@ public class CHttpWebResponseUtility : MonoBehaviour
                 if (isFirst)
                 {
                     isFirst = false;
-                    data.AppendFormat("{0}={1}", kv.key, kv.value);
+                    data.AppendFormat("{0}={1}", kv.key, Uri.EscapeDataString(kv.value.ToString()));
                 }
                 else
                 {
-                    data.AppendFormat("&{0}={1}", kv.key, kv.value);
+                    data.AppendFormat("&{0}={1}", kv.key, Uri.EscapeDataString(kv.value.ToString()));
                 }
             }
-            url += ("?" + data.ToString());
+            url += ((url.Contains("?") ? "&" : "?") + data.ToString());
         }
 
         DB.Log("HttpGetLua url : " + url);
@@ -178,12 +203,14 @@ public class CHttpWebResponseUtility : MonoBehaviour
 
     private static void HttpGetLuaRespDelegate(HTTPRequest pResq, HTTPResponse pResp)
     {
-        if (pResq.State == HTTPRequestStates.Finished)
+        if (pResq.State == HTTPRequestStates.Finished && pResp.IsSuccess)
         {
+            s_retryTimes.Remove(pResq.CurrentUri.ToString());
             DB.Log("HttpGetLuaRespDelegate connect succeed: " + pResq.CurrentUri.ToString());
         }
-        else if (pResq.State == HTTPRequestStates.TimedOut ||
+        else if ((pResq.State == HTTPRequestStates.TimedOut || pResq.State == HTTPRequestStates.Finished ||
             pResq.State == HTTPRequestStates.ConnectionTimedOut || pResq.State == HTTPRequestStates.Error)
+            && CanRetry(pResq.CurrentUri.ToString()))
         {
             DB.LogError("HttpGetLuaRespDelegate connect fail. reconnecting!!!");
             string url = pResq.CurrentUri.ToString();

@@ -195,6 +195,10 @@ public class CSubPackageManager : MonoBehaviour
         string strUrl = EscapeCharacter(m_respArgs[2] + fileName + "?r=" + ServerConfig.market + "" +
             GameData.getInstance().GetLocalValue(GameData.key_bigVersion));
         string strSavePath = rootPath + fileName;
+        if (File.Exists(strSavePath))
+        {
+            File.Delete(strSavePath);
+        }
         m_currFileLen = 0;
         m_currFileNum = 0;
         m_currFileRat = 0;
@@ -394,7 +398,7 @@ public class CSubPackageManager : MonoBehaviour
                 m_request.Pause();
             }
         }
-        else
+        else if (m_request != null)
         {
             DownloadAsset();
         }

@@ -68,6 +68,48 @@ public class HotfixTests
     }
 
     [Fact]
+    public void FailedOrRedirectedZipDownloadGoesOnToTheGame()
+    {
+        TestGame.Isolated(typeof(HotfixTests), nameof(DroppedZip));
+        TestGame.Isolated(typeof(HotfixTests), nameof(RedirectedZip));
+    }
+
+    private static void DroppedZip()
+    {
+        ZipFails(false);
+    }
+
+    private static void RedirectedZip()
+    {
+        ZipFails(true);
+    }
+
+    private static void ZipFails(bool redirect)
+    {
+        WriteSettings("");
+        using (LocalServer server = new LocalServer().Map("test.server.example"))
+        {
+            server.Route("/cq/serverNew2/mark", "{\"res\":0}").Route("/cq/version", "1|40 KB|2|1||0")
+                .Route("/moved.zip", q => Zip("ui_a.asset", "{}"));
+            if (redirect)
+            {
+                server.Moved["/data/cqvernew/a/2/assets.zip"] = server.Url + "/moved.zip";
+            }
+            else
+            {
+                server.Route("/data/cqvernew/a/2/assets.zip", q => throw new IOException("dropped"));
+            }
+            Program.BuildScene();
+            TestGame.RunUntil(() => CMonUIManager.g_instance != null
+                && CMonUIManager.getInstance().getGameObject("ui_btnOk", "ui_sure_alertWin_com") != null);
+            CMonUIManager.getInstance().getGameObject("ui_btnOk", "ui_sure_alertWin_com").SendMessage("OnClick");
+            TestGame.RunUntil(() => TestGame.Logged("main.lua: main started"));
+            Assert.Equal(redirect, server.Saw("/moved.zip"));
+        }
+        Assert.Equal("0", GameData.getInstance().GetLocalValue(GameData.key_miniVersion));
+    }
+
+    [Fact]
     public void RefusedAuditGoesStraightToTheGame()
     {
         TestGame.Isolated(typeof(HotfixTests), nameof(Refused));

@@ -20,6 +20,22 @@ public class HttpTests
     }
 
     [Fact]
+    public void AFailingRequestIsSentAgainAtMostThreeTimes()
+    {
+        TestGame.Start();
+        using (LocalServer server = new LocalServer().Map("test.server.example"))
+        {
+            server.Route("/t/drop", q => throw new InvalidOperationException("dropped"));
+            TestGame.RunLua("t_http_retry", "CHttpWebResponseUtility.HttpGet('https://test.server.example/t/drop')");
+            Func<int> sent = () => { lock (TestGame.Log) { return TestGame.Log.FindAll(l => l.EndsWith("HttpGet: https://test.server.example/t/drop")).Count; } };
+            TestGame.RunUntil(() => sent() >= 4);
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            TestGame.RunUntil(() => clock.ElapsedMilliseconds > 1000);
+            Assert.Equal(4, sent());
+        }
+    }
+
+    [Fact]
     public void GetHtmlPageReachesHandleEventAndAFailingPageIsRetriedUpToTheCount()
     {
         TestGame.Start();

@@ -15,6 +15,8 @@ public sealed class LocalServer : IDisposable
     private readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
     private readonly Dictionary<string, Func<string, byte[]>> m_routes = new Dictionary<string, Func<string, byte[]>>();
     public readonly List<string> Requests = new List<string>();
+    // Targets (path and query) answered with a 302 to the given address.
+    public readonly Dictionary<string, string> Moved = new Dictionary<string, string>();
     public readonly int Port;
 
     public LocalServer()
@@ -96,6 +98,11 @@ public sealed class LocalServer : IDisposable
                 byte[] body = reply != null ? reply(target) : null;
                 string status = body != null ? "200 OK" : "404 Not Found";
                 body = body ?? Encoding.ASCII.GetBytes("not found");
+                string moved;
+                if (Moved.TryGetValue(target, out moved))
+                {
+                    status = "302 Found\r\nLocation: " + moved;
+                }
                 byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
                 stream.Write(head, 0, head.Length);
                 stream.Write(body, 0, body.Length);

@@ -46,6 +46,7 @@ public class SubPackageTests
                 .Route("/sub/1_31.asset", "sp_a.bytes,sp_b.bytes")
                 .Route("/sub/sp_a.bytes", q => a)
                 .Route("/sub/sp_b.bytes", q => b);
+            File.WriteAllBytes(GlobalPath.PATH_ASSETBUNDLE + "sp_a.bytes", Bytes(10, 1)); // stale, replaced
             LuaTable r = Begin("t_sub_whole", 3);
             TestGame.RunUntil(() => ((string)r["prog"]).EndsWith("1.00;"));
             Assert.True(server.Saw("GET " + VerPath(3) + "?r=01"));
