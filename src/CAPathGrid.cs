@@ -60,6 +60,8 @@ public class CAPathGrid : MonoBehaviour
         byte[] obj = CLuaManager.getInstance().LuaLoader("public/map/" + sceName);
         if (obj == null)
         {
+            // No map for this scene: the last scene's grid is dropped.
+            CAStar.CAPathGrid.GetInstance().InitGrid(null);
             Debug.Log("初始化格子InitGrid 失败");
             return;
         }
@@ -176,15 +178,15 @@ public class CAPathGrid : MonoBehaviour
     }
 
     /// <summary>
-    /// Only characters on the Wall layer block. A cell already holding a static wall or another
-    /// character keeps what it has.
+    /// Only characters on the Wall layer block, and only inside the window that Update clears. A
+    /// cell already holding a static wall or another character keeps what it has.
     /// </summary>
     void CheckAction(CAvatar zCAvatar)
     {
         if (zCAvatar && zCAvatar.transform && zCAvatar.gameObject.layer == LAYER_WALL)
         {
             NodeItem item = getItem(zCAvatar.transform.position);
-            if (item != null && !item.isWallStatic && item.uid == 0)
+            if (item != null && !item.isWallStatic && item.uid == 0 && item.x >= zStartX && item.x <= zEndX && item.y >= zStartZ && item.y <= zEndZ)
             {
                 CAStar.CAPathGrid.GetInstance().ChangeItemWall(item.x, item.y, true);
                 CAStar.CAPathGrid.GetInstance().ChangeItemUID(item.x, item.y, zCAvatar.avatarUid);

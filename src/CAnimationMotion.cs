@@ -75,6 +75,7 @@ public class CAnimationMotion : IBehaviour
     public void onAwake()
     {
         m_dicAnimation.Clear();
+        m_dicTagAnimation.Clear();
         if (UtilArray.IsNullOrEmpty(lstAniamtion))
         {
             bulid();
@@ -100,10 +101,11 @@ public class CAnimationMotion : IBehaviour
                     lastIndex = 0;
                 }
 				nameTag = nameTag.Substring(lastIndex + 1);
-				// Two clips with the same suffix make Add throw, which the catch logs, and
-				// indexing stops there. This also happens when onAwake runs again, because the tag
-				// table is not cleared.
-				m_dicTagAnimation.Add(nameTag, lstAniamtion[i]);
+				// Of two clips with the same suffix, the first keeps the tag.
+				if (!m_dicTagAnimation.ContainsKey(nameTag))
+				{
+					m_dicTagAnimation.Add(nameTag, lstAniamtion[i]);
+				}
 			}
 		}
 		catch (Exception e)
@@ -259,7 +261,7 @@ public class CAnimationMotion : IBehaviour
         if (m_curAnimation != null && m_curAnimation.IsOver == false && m_bIsPause == true)
         {
             m_bIsPause = false;
-            m_Animation.Play();
+            m_Animation[m_curAnimation.name].enabled = true;
         }
     }
 
@@ -269,7 +271,8 @@ public class CAnimationMotion : IBehaviour
         if (m_curAnimation != null && m_curAnimation.IsOver == false)
         {
             m_bIsPause = true;
-            m_Animation.Stop();
+            // A disabled state keeps its time, so the clip resumes where it paused.
+            m_Animation[m_curAnimation.name].enabled = false;
         }
     }
 

@@ -504,6 +504,7 @@ public class CAvatarManager
             if (ca != null)
             {
                 CPoolManager.GetInstance().CacheGameObject(ca.gameObject.name, ca.gameObject);
+                m_dicAvatar.Remove(m_listStaticAvatarUid[i]);
             }
         }
         m_listStaticAvatarUid.Clear();

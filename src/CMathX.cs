@@ -30,7 +30,7 @@ public class CMathX
     
     static public Vector3 RandomEularY()
     {
-        tmpPos.Set(UnityEngine.Random.Range(0f, 360f), UnityEngine.Random.Range(0f, 360f), UnityEngine.Random.Range(0f, 360f));
+        tmpPos.Set(0, UnityEngine.Random.Range(0f, 360f), 0);
         return tmpPos;
     }
     
@@ -96,9 +96,9 @@ public class CMathX
     // 角度
     static public Vector3 EularOfHorizontal(Vector3 _from, Vector3 _to)
     {
-        // Vector3.Angle is unsigned, so the yaw is always between 0 and -180. A target at +x and a
-        // target at -x both give -90.
-        tmpPos.Set(0, - Vector3.Angle(new Vector3(_to.x - _from.x, 0, _to.z - _from.z), Vector3.forward), 0);
+        // Vector3.Angle is unsigned, so the side is taken from x: a target at +x gives 90 and a
+        // target at -x gives -90.
+        tmpPos.Set(0, (_to.x < _from.x ? -1f : 1f) * Vector3.Angle(new Vector3(_to.x - _from.x, 0, _to.z - _from.z), Vector3.forward), 0);
         return tmpPos;
     }
 
@@ -181,10 +181,10 @@ public class CMathX
         dir.z *= gridSizeZ;
 
         Vector3 result = _from;
-        // The cast truncates toward zero, unlike Floor in CompareGrid. For example, from.x=2.7
-        // stepping right gives 2+0.5+1=3.5, but from.x=-0.3 gives a centre of 0.5.
-        result.x = ((int)_from.x) + 0.5f + dir.x;
-        result.z = ((int)_from.z) + 0.5f + dir.z;
+        // Floored as in CompareGrid. For example, from.x=2.7 stepping right gives 2+0.5+1=3.5,
+        // and from.x=-0.3 gives a centre of -0.5.
+        result.x = Mathf.Floor(_from.x) + 0.5f + dir.x;
+        result.z = Mathf.Floor(_from.z) + 0.5f + dir.z;
         result.y = CSceneManager.getFloorY(result.x, result.z);
         return result;
     }

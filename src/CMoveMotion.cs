@@ -145,6 +145,7 @@ public class CMoveMotion : IBehaviour
             return;
         }
 
+        m_PathList.Clear();
         m_vDirectionPos = _directPos;
         m_vDirectionMove = CMathX.Direction(m_transform.position, m_vDirectionPos);
         m_currentDistance = m_currentDistanceT = Vector3.Distance(m_transform.position, m_vDirectionPos);
@@ -346,10 +347,12 @@ public class CMoveMotion : IBehaviour
         }
         else
         {
-            // While paused, motion continues toward the current waypoint with the last step size.
+            // While paused, motion continues toward the current waypoint with the last step size,
+            // never stepping past it.
             float d = GetDistanceToEnd(m_vDirectionPos);
             if(d>0)
             {
+                m_step = Mathf.Min(m_step, d);
                 if (Move(m_vDirectionMove * m_step))
                 {
                     m_currentDistance = m_currentDistance - m_step;

@@ -111,6 +111,7 @@ public class CSceneManager : MonoBehaviour
 		
 		DB.Log("初始化地图高度InitHeightGrid   ");
 		sceName = Application.loadedLevelName;
+		grid = null;
 		byte[] buffer = CLuaManager.getInstance().LuaLoader("public/map/" + sceName + "_height");
 		if (buffer == null)
 			return;
@@ -169,7 +170,7 @@ public class CSceneManager : MonoBehaviour
 			if (distance > elemLen)
 			{
 				Vector3 moveDir = (tarList[i + 1] - tarList[i]).normalized;
-				int count = Mathf.FloorToInt(distance / elemLen);
+				int count = Mathf.CeilToInt(distance / elemLen) - 1;
 				for (int j = 0; j < count; j++)
 				{
 					Vector3 newPos = tarList[i] + moveDir * elemLen * (j + 1);

@@ -82,6 +82,7 @@ public class GizmosMap : MonoBehaviour
                 else
                 {
                     Gizmos.color = Color.red;
+                    nPoint.y = 0;
                 }
                 Gizmos.DrawCube(nPoint, new Vector3(1, 1, 1));
             }

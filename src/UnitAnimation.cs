@@ -187,8 +187,7 @@ public class UnitAnimation
         // have the same length and entries; otherwise it is added.
         for (int i = 0; i < m_lstClipEvent.Count; i++)
         {
-            // The match flag is not cleared between entries, so a match found on an earlier entry
-            // carries over to later ones.
+            isRepeatedPs = false;
             if (m_lstClipEvent[i].m_strParamSet != null && cClip.m_strParamSet != null && m_lstClipEvent[i].m_strParamSet.Length == cClip.m_strParamSet.Length)
             {
                 isRepeatedPs = true;
@@ -250,9 +249,9 @@ public class UnitAnimation
             m_fTimePlay += Time.deltaTime;
             for (int i = 0; i < m_lstClipEvent.Count; i++)
             {
-                // Events fire on every frame after their trigger time is reached; CClipEvent.reset
-                // is how they are re-armed.
-                if (m_fTimePlay >= m_lstClipEvent[i].m_fRateTrigger)
+                // Events fire on every frame after their trigger ratio of the clip is reached;
+                // CClipEvent.reset is how they are re-armed.
+                if (m_fPlayRate >= m_lstClipEvent[i].m_fRateTrigger)
                 {
                     m_lstClipEvent[i].CallEvent(m_uid);
                 }

@@ -173,7 +173,7 @@ public class CAvatarElementUpdate : MonoBehaviour
         CAvaPartData data = obj as CAvaPartData;
 		if (data == null)
 		{
-            Debug.LogError(string.Concat(pCacheAssetName, " is not CAvaPartData ", obj.GetType()));
+            Debug.LogError(string.Concat(pCacheAssetName, " is not CAvaPartData ", obj == null ? "null" : obj.GetType().ToString()));
             return;
 		}
         m_cacheAssetData[pCacheAssetName] = GetPartDatas(data);
@@ -220,7 +220,11 @@ public class CAvatarElementUpdate : MonoBehaviour
                     }
                 }
             }
-            m_materials.Add((Material)pi.Value[2]);
+            // The part's one material serves each of its submeshes.
+            for (int i = 0; i < combines.Count; i++)
+            {
+                m_materials.Add((Material)pi.Value[2]);
+            }
         }
 
 

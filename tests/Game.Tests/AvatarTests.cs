@@ -264,6 +264,15 @@ return true");
     }
 
     [Fact]
+    public void RandomYawTurnsOnlyAboutYAndHorizontalYawTakesTheTargetsSide()
+    {
+        Vector3 r = CMathX.RandomEularY();
+        Assert.True(r.x == 0 && r.z == 0);
+        Assert.Equal(90f, CMathX.EularOfHorizontal(Vector3.zero, Vector3.right).y, 3);
+        Assert.Equal(-90f, CMathX.EularOfHorizontal(Vector3.zero, Vector3.left).y, 3);
+    }
+
+    [Fact]
     public void HeldGroundPressAndJoystickHoldBackTheArrivalOfMyself()
     {
         TestGame.Isolated(typeof(AvatarTests), nameof(HeldInput));
@@ -333,6 +342,19 @@ return true");
         Lua("do local m = AM:GetCAvatar(3).moveMotion; m:setMotionRun({x = 3.5, y = 0.5, z = 1.5}, 0, false); m:setStay() end");
         TestGame.Frames(5);
         Assert.Equal(new Vector3(3.5f, 0.5f, 6.5f), three.transform.position);
+
+        // a run ordered while a path still has points goes to its own target; paused, it stops on its waypoint
+        Lua(@"do
+            local a = AM:GetCAvatar(3)
+            T.arrive(a, 'run')
+            a.moveMotion:setMovePath({{x = 3.5, y = 0.5, z = 8.5}, {x = 1.5, y = 0.5, z = 8.5}}, 0, 4)
+            a.moveMotion:setMotionRun({x = 6.5, y = 0.5, z = 6.5}, 0, false)
+        end");
+        TestGame.RunUntil(() => Lua("T.arrived.run") != null);
+        Assert.True(Vector3.Distance(three.transform.position, new Vector3(6.5f, 0.5f, 6.5f)) < 0.2f);
+        Lua("do local m = AM:GetCAvatar(3).moveMotion; m.moveSpeed = 10; m:setMotionRun({x = 6.5, y = 0.5, z = 7.875}, 0, false); m:setPause(true) end");
+        TestGame.Frames(20);
+        Assert.True(Vector3.Distance(three.transform.position, new Vector3(6.5f, 0.5f, 7.875f)) < 0.1f);
     }
 
     [Fact]
@@ -358,6 +380,16 @@ return true");
         Assert.Equal(0u, cell.uid);
         Assert.False(CAPathGrid.getInstance().getItem(3, 6).isWall);
         Assert.NotNull(Lua("CAPathFindPath.getInstance():FindingPath({x = 2.5, y = 0, z = 2.5}, {x = 3.5, y = 0, z = 3.5})"));
+
+        // outside the window around myself, which alone is cleared each frame, a wall-layer avatar leaves no block
+        CAPathGrid.getInstance().UPDATE_RANGE = 0;
+        Lua("do AM:GetCAvatar(3).moveMotion:Charge({x = 3.5, y = 0, z = 3.5}, 50, 0) end");
+        TestGame.RunUntil(() => Ava(3).gameObject.layer == LayerMask.NameToLayer("Wall"));
+        TestGame.Frames(2);
+        Lua("do AM:GetCAvatar(3).moveMotion:Charge({x = 3.5, y = 0, z = 6.5}, 50, 0) end");
+        TestGame.RunUntil(() => Ava(3).gameObject.layer == LayerMask.NameToLayer("Avatar"));
+        TestGame.Frames(2);
+        Assert.False(cell.isWall);
     }
 
     [Fact]
@@ -406,6 +438,7 @@ return true");
         Assert.Equal(stay, cam.transform.position);
         Assert.All(cam.layerCullDistances, d => Assert.Equal(0f, d));
         Lua("do AM:ClearStaticAvatar() end");
+        Assert.False(CAvatarManager.getInstance().IsHaveCAvatar(6));
         Assert.Equal(1, CLoader.CPoolManager.GetInstance().CountGameObject("ava_t_hero"));
         Lua("do AM:ClearAvatars() end");
         TestGame.Frames(1);
@@ -446,6 +479,33 @@ return true");
         Assert.False(Ava(3).animation.IsPlaying("idle"));
         TestGame.Frames(16);
         Assert.Equal(3L, Lua("T.twice"));
+
+        // an event's trigger is a ratio of its clip: 0.8 of the 0.5 s run is 0.4 s in
+        Lua("do local am = AM:GetCAvatar(3).animationMotion; am:getAnimation('run'):addClipEvent('r', 't_run', 0.8, ''); am:play('run') end");
+        TestGame.Frames(12);
+        Assert.DoesNotContain("t_run=3", ((LuaTable)Lua("T.events")).Select(p => p.value));
+        TestGame.Frames(6);
+        Assert.Contains("t_run=3", ((LuaTable)Lua("T.events")).Select(p => p.value));
+
+        // indexed again, every clip still plays; a paused clip keeps its time and goes on from there
+        CAnimationMotion motion = Ava(3).animationMotion;
+        motion.play("idle");
+        motion.onAwake();
+        motion.play("run");
+        Assert.Equal("run", motion.CurrentAnimation.name);
+        TestGame.Frames(5);
+        motion.pauseAnimation();
+        float t = Ava(3).animation["run"].time;
+        TestGame.Frames(3);
+        motion.continueAnimation();
+        Assert.True(t > 0 && Ava(3).animation.IsPlaying("run") && Ava(3).animation["run"].time == t);
+
+        // a later event with the same id but other params is added, even after a params match under another id
+        UnitAnimation unit = motion.getAnimation("npc_attack");
+        unit.addClipEvent("a", "t_a", 0.9f, "x");
+        unit.addClipEvent("b", "t_b", 0.9f, "");
+        unit.addClipEvent("c", "t_b", 0.9f, "x");
+        Assert.NotNull(unit.getClipEvent("b"));
     }
 
     [Fact]
@@ -487,6 +547,10 @@ return { me:GetBrightness('SQ/PlayerShaderOccTrans'), me:GetBrightness('other'),
         Assert.Equal(3f, me.GetComponent<CharacterController>().height);
         Assert.Equal("Bip001 Head", me.headTransform.name);
         Assert.Same(me.transform, me.hookTransform);
+
+        // a part that fails to load is reported by its name
+        Lua("do local e = CAvatarElementData(); e.avatarID = 1; e:SetData('hair', 'h09', 'hair'); AM:SetElementData(e) end");
+        TestGame.RunUntil(() => TestGame.Logged("part_hair_h09 is not CAvaPartData null"));
     }
 
     [Fact]

@@ -104,6 +104,15 @@ public class SceneTests
             last = z;
         }
         Assert.InRange(last, 6.5, 10.4);
+
+        // a next scene without height or map files drops both grids: heights from the ground, no walk cells
+        LoadScene("sce_t2b");
+        LuaTable g = (LuaTable)TestGame.RunLua("t_scene_nogrid", @"
+            CSceneManager.getInstance():InitGrid()
+            CAPathGrid.getInstance():InitGrid()
+            return { CSceneManager.getFloorY(0.5, 0.5), CAPathGrid.getInstance():getItem(0, 0) == nil }");
+        Assert.Equal(3.5, System.Convert.ToDouble(g[1]), 3);
+        Assert.Equal(true, g[2]);
     }
 
     [Fact]
