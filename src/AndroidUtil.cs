@@ -137,9 +137,9 @@ public class AndroidUtil
                 int Pss = value[0].Call<int>("getTotalPss");
                 if (mRunningProcessObjectProcessName.Equals(packageName))
                 {
-                    // TotalPss is in kB. Pss * 1024 is evaluated as int and can overflow before
-                    // widening to long, above roughly 2 GB.
-                    getCurProgressUsedMemory = Pss * 1024;
+                    // TotalPss is in kB. The cast to long comes first, so the multiplication does
+                    // not overflow int above roughly 2 GB.
+                    getCurProgressUsedMemory = (long)Pss * 1024;
                     break;
                 }
             }

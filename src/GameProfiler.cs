@@ -454,7 +454,7 @@ public class GameProfiler : MonoBehaviour
             this.size2string(iosUtil.GetCurProgressUsedMemory()),
             this.size2string(iosUtil.GetAvailableMemory()),
             Enum.GetName(typeof(NetworkReachability), iosUtil.GetNetworkReachability()),
-            iosUtil.GetBatteryLevel().ToString() + "%");
+            ((Int32)(iosUtil.GetBatteryLevel() * 100)).ToString() + "%");
     }
     #endregion
 

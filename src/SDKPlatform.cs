@@ -38,7 +38,10 @@ public class SDKPlatform
 			if (cs.Length > 2)
 			{
 				ServerConfig.channel = cs[2];
-				ServerConfig.market = int.Parse(cs[3]);
+				if (cs.Length > 3)
+				{
+					ServerConfig.market = int.Parse(cs[3]);
+				}
 			}
 		}
 			

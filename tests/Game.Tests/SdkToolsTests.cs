@@ -64,9 +64,9 @@ public class SdkToolsTests
         TestGame.Isolated(typeof(SdkToolsTests), nameof(ChannelStart), dir);
     }
 
-    private static void ChannelStart()
+    // A channel package's SDK config, in a copy of the shipped data.
+    private static void SdkConfigAssets(string config)
     {
-        // A channel package's SDK config, in a copy of the shipped data.
         string assets = TestGame.NewFolder();
         foreach (string f in Directory.GetFiles(TestGame.Assets, "*", SearchOption.AllDirectories))
         {
@@ -74,9 +74,13 @@ public class SdkToolsTests
             Directory.CreateDirectory(Path.GetDirectoryName(to));
             File.Copy(f, to);
         }
-        File.WriteAllText(Path.Combine(assets, "Resources/txt/sdk_config.txt"), "false J8 guozhan 12\n");
+        File.WriteAllText(Path.Combine(assets, "Resources/txt/sdk_config.txt"), config);
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", assets);
+    }
 
+    private static void ChannelStart()
+    {
+        SdkConfigAssets("false J8 guozhan 12\n");
         Program.BuildScene();
         TestGame.RunUntil(() => TestGame.Logged("main.lua HandleEvent: SDK_INIT_SUC"));
         AssertInOrder("CMainwork.InitSDK", "J8SDKCallback.OnInitSuc", "CMainwork.CheckHotfix", "CMainwork.InitGame", "main.lua: main started");
@@ -89,6 +93,24 @@ public class SdkToolsTests
         Assert.Equal("SDK_LOGIN_SUC=openid=7&sign=x", Events());
         // A channel SDK's login answer is the session query (nothing is requested here).
         Assert.EndsWith("/hhsy/api/check_session.php?openid=7&sign=x&package=12&v=1", (string)Config("serverURL"));
+    }
+
+    [Fact]
+    public void ChannelPackageWithoutMarketStillStarts()
+    {
+        string dir = TestGame.NewFolder();
+        File.WriteAllText(Path.Combine(dir, "data_game.txt"), "{\"bigVersion\":1,\"miniVersion\":0,\"packgeType\":4,\"platformMacro\":5,\"hotfix_flag\":false}");
+        TestGame.Isolated(typeof(SdkToolsTests), nameof(ChannelStartWithoutMarket), dir);
+    }
+
+    private static void ChannelStartWithoutMarket()
+    {
+        // Three values: the channel comes without a market number, which stays 0.
+        SdkConfigAssets("false J8 yyb\n");
+        Program.BuildScene();
+        TestGame.RunUntil(() => TestGame.Logged("main.lua HandleEvent: SDK_INIT_SUC"));
+        Assert.Equal("yyb", Config("channel"));
+        Assert.Equal("0", SDKPlatform.ChannelID);
     }
 
     [Fact]
