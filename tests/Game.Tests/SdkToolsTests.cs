@@ -59,9 +59,15 @@ public class SdkToolsTests
     [Fact]
     public void ChannelPackageStartsThroughSdkInitAndItsLoginReachesLua()
     {
+        ChannelPackage(nameof(ChannelStart));
+    }
+
+    // Runs the named start in its own process, as a channel package with no hot update.
+    private static void ChannelPackage(string start)
+    {
         string dir = TestGame.NewFolder();
         File.WriteAllText(Path.Combine(dir, "data_game.txt"), "{\"bigVersion\":1,\"miniVersion\":0,\"packgeType\":4,\"platformMacro\":5,\"hotfix_flag\":false}");
-        TestGame.Isolated(typeof(SdkToolsTests), nameof(ChannelStart), dir);
+        TestGame.Isolated(typeof(SdkToolsTests), start, dir);
     }
 
     // A channel package's SDK config, in a copy of the shipped data.
@@ -98,9 +104,7 @@ public class SdkToolsTests
     [Fact]
     public void ChannelPackageWithoutMarketStillStarts()
     {
-        string dir = TestGame.NewFolder();
-        File.WriteAllText(Path.Combine(dir, "data_game.txt"), "{\"bigVersion\":1,\"miniVersion\":0,\"packgeType\":4,\"platformMacro\":5,\"hotfix_flag\":false}");
-        TestGame.Isolated(typeof(SdkToolsTests), nameof(ChannelStartWithoutMarket), dir);
+        ChannelPackage(nameof(ChannelStartWithoutMarket));
     }
 
     private static void ChannelStartWithoutMarket()
