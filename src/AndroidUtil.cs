@@ -56,10 +56,10 @@ public class AndroidUtil
         var context = currentActivity.Call<AndroidJavaObject>("getApplicationContext");
         // Registering with a null receiver returns the sticky battery intent without subscribing
         // to later updates.
-        AndroidJavaObject battey = context.Call<AndroidJavaObject>("registerReceiver", null, action);
+        AndroidJavaObject battery = context.Call<AndroidJavaObject>("registerReceiver", null, action);
 
-        int mLevel = battey.Call<int>("getIntExtra", "level", 0);      //电池的现在电量。
-        int mScale = battey.Call<int>("getIntExtra", "scale", 0);      //电池的满度电量。
+        int mLevel = battery.Call<int>("getIntExtra", "level", 0);      //电池的现在电量。
+        int mScale = battery.Call<int>("getIntExtra", "scale", 0);      //电池的满度电量。
 
         // Returns -1 unless both extras are positive. For example level 45 with scale 50 gives
         // 45*100/50 = 90. A level of exactly 0 also reports -1.
@@ -133,8 +133,8 @@ public class AndroidUtil
                 int mRunningProcessObjectPid = mRunningProcessObject.Get<int>("pid");
                 string mRunningProcessObjectProcessName = mRunningProcessObject.Get<string>("processName");
                 int[] pid = { mRunningProcessObjectPid };
-                AndroidJavaObject[] value = activityManager.Call<AndroidJavaObject[]>("getProcessMemoryInfo", new object[] { pid });
-                int Pss = value[0].Call<int>("getTotalPss");
+                AndroidJavaObject[] processMemoryInfo = activityManager.Call<AndroidJavaObject[]>("getProcessMemoryInfo", new object[] { pid });
+                int Pss = processMemoryInfo[0].Call<int>("getTotalPss");
                 if (mRunningProcessObjectProcessName.Equals(packageName))
                 {
                     // TotalPss is in kB. The cast to long comes first, so the multiplication does
@@ -188,12 +188,12 @@ public class AndroidUtil
         Activity.Call("runOnUiThread", new AndroidJavaRunnable(() =>
         {
             AndroidJavaObject window = null;
-            AndroidJavaObject layPama = null;
+            AndroidJavaObject layoutParams = null;
 
             window = Activity.Call<AndroidJavaObject>("getWindow");
-            layPama = window.Call<AndroidJavaObject>("getAttributes");
-            layPama.Set<float>("screenBrightness", Brightness);
-            window.Call("setAttributes", layPama);
+            layoutParams = window.Call<AndroidJavaObject>("getAttributes");
+            layoutParams.Set<float>("screenBrightness", Brightness);
+            window.Call("setAttributes", layoutParams);
         }));
     }
     #endregion
