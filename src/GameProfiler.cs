@@ -338,31 +338,31 @@ public class GameProfiler : MonoBehaviour
         GUILayout.BeginVertical("Box");
         mLogScroll = GUILayout.BeginScrollView(mLogScroll);
 
-        int nCount = 0;
-        int nCount2 = 0;
+        int nLessFirst = 0;
+        int nLessSecond = 0;
         // Recounted on every OnGUI call, so cost grows with the number of low-FPS entries kept.
         for (int i = 0; i < mLogList.Count; i++)
         {
             var item = mLogList[i];
-            var type = item.Split('|');
+            var parts = item.Split('|');
             // float.Parse uses the current culture, as does the float-to-string on the writing
             // side.
-            var fps = float.Parse(type[1]);
+            var fps = float.Parse(parts[1]);
 
             if (fps < FPS_LIMIT_SECOND)
             {
-                nCount2++;
+                nLessSecond++;
             }
             else if (fps < FPS_LIMIT_FIRST)
             {
-                nCount++;
+                nLessFirst++;
             }
         }
 
         mStyle.normal.textColor = Color.yellow;
-        GUILayout.Label("less " + FPS_LIMIT_FIRST + " fps count == " + nCount, mStyle);
+        GUILayout.Label("less " + FPS_LIMIT_FIRST + " fps count == " + nLessFirst, mStyle);
         mStyle.normal.textColor = Color.red;
-        GUILayout.Label("less " + FPS_LIMIT_SECOND + " fps count == " + nCount2, mStyle);
+        GUILayout.Label("less " + FPS_LIMIT_SECOND + " fps count == " + nLessSecond, mStyle);
 
         GUILayout.EndScrollView();
         GUILayout.EndVertical();
@@ -630,22 +630,22 @@ public class GameProfiler : MonoBehaviour
     //检查网络连接情况-Ping连接
     /// <summary>检查Ping连接情况
     /// </summary>
-    public void CheckPing(string mIp)
+    public void CheckPing(string host)
     {
         // Stops every coroutine on this component, not only an earlier ping, so a new check
         // replaces a running one.
         this.StopAllCoroutines();
-        StartCoroutine(PingConnect(mIp));
+        StartCoroutine(PingConnect(host));
     }
 
     //Ping连接协程
-    IEnumerator PingConnect(string mIp)
+    IEnumerator PingConnect(string host)
     {
         //连接域名
         System.Net.IPAddress[] serverIPs;
         try
         {
-            serverIPs = Dns.GetHostAddresses(mIp);
+            serverIPs = Dns.GetHostAddresses(host);
         }
         catch (Exception)
         {
@@ -658,19 +658,19 @@ public class GameProfiler : MonoBehaviour
         Ping ping = new Ping(sIp);
 
         //尝试几次
-        int nTime = 0;
+        int nTry = 0;
         // Polls every 0.1 s and gives up after about 2.1 s with no event sent, so pingTime keeps
         // its old value.
         while (!ping.isDone)
         {
             yield return new WaitForSeconds(0.1f);
-            if (nTime > 20)
+            if (nTry > 20)
             {
                 //Ping连接失败 ,放弃本次请求
-                nTime = 0;
+                nTry = 0;
                 yield break;
             }
-            nTime++;
+            nTry++;
         }
 
         if (ping.isDone)
