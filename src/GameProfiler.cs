@@ -542,9 +542,9 @@ public class GameProfiler : MonoBehaviour
         String strMem = String.Empty;
         // Binary units: 1536 bytes gives "1.5K" and 3145728 gives "3M". "###.##" drops trailing
         // zeros, and values below 1 lose the leading digit.
-        if (size > 1024 * 1024)
+        if (size > UNIT_MEM)
         {
-            strMem = string.Format("{0:###.##}", (float)size / 1024.0f / 1024.0f) + "M";
+            strMem = string.Format("{0:###.##}", (float)size / UNIT_MEM) + "M";
         }
         else if (size > 1024)
         {
