@@ -122,7 +122,7 @@ public class J8SDKInterface
     }
 
     /// <summary>
-    /// Base default is 0; subclasses override this, and both shown subclasses also return 0.
+    /// Base default is 0; the Android and default subclasses override this and also return 0.
     /// </summary>
     public virtual int GetPlatformID()
     {

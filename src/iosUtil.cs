@@ -9,7 +9,7 @@ public class iosUtil
     /// </summary>
     public static float GetBatteryLevel()
     {
-        // Return value is scaled by 100 in GameProfiler.GetBatteryLevel, so it is read as a
+        // Return value is scaled by 100 in GameProfiler.GetBattery, so it is read as a
         // fraction 0 to 1.
         return 0;
     }
