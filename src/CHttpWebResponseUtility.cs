@@ -116,9 +116,7 @@ public class CHttpWebResponseUtility : MonoBehaviour
             return;
         }
 
-        // The cast to LuaVar makes the null check go through LuaVar's comparison rather than
-        // LuaTable's.
-        if ((LuaVar)tbl != null)
+        if (tbl != null)
         {
             StringBuilder data = new StringBuilder();
             bool isFirst = true;
@@ -176,7 +174,7 @@ public class CHttpWebResponseUtility : MonoBehaviour
             return;
         }
 
-        if ((LuaVar)tbl != null)
+        if (tbl != null)
         {
             StringBuilder data = new StringBuilder();
             bool isFirst = true;
