@@ -93,15 +93,15 @@ public class CHotfixManager : MonoBehaviour
         CLoginManager.getInstance().SetTransView(null, CLoginManager.logo_developers, "拼命检查更新中，请耐心等待...");
 
         int bigVersion = int.Parse(GameData.getInstance().GetLocalValue(GameData.key_bigVersion));
-        int score = int.Parse(GameData.getInstance().GetLocalValue(GameData.key_miniVersion));
+        int miniVersion = int.Parse(GameData.getInstance().GetLocalValue(GameData.key_miniVersion));
         string URL = string.Empty;
         if (!GlobalPath.external_test)
         {
-            URL = GlobalPath.HotfixUrl + "&channelid=" + (int)SDKPlatform.CUR_PLATFORM+"&lastsvn=" + score + "&flag=1?r=" + ServerConfig.market + bigVersion + score;
+            URL = GlobalPath.HotfixUrl + "&channelid=" + (int)SDKPlatform.CUR_PLATFORM+"&lastsvn=" + miniVersion + "&flag=1?r=" + ServerConfig.market + bigVersion + miniVersion;
         }
         else
         {
-            URL = GlobalPath.HotfixUrl + "&channelid=" + 3 + "&lastsvn=" + score + "&flag=1?r=" + ServerConfig.market + bigVersion + score;
+            URL = GlobalPath.HotfixUrl + "&channelid=" + 3 + "&lastsvn=" + miniVersion + "&flag=1?r=" + ServerConfig.market + bigVersion + miniVersion;
         }
         BestHTTP.HTTPRequest request = new BestHTTP.HTTPRequest(new Uri(URL), ReHttpHotfixCheck);
         request.Send();
@@ -453,8 +453,7 @@ public class CHotfixManager : MonoBehaviour
             CLoadSlider.Instance().UpdateProgress(rate);
             if(Time.frameCount % 20 == 0)
             {
-                string str = string.Empty;
-                str = m_strNotice;
+                string str = m_strNotice;
                 str += "(" + Mathf.CeilToInt(m_currSpeed / 1024f) + "KB/S)";
                 CLoadSlider.Instance().SetTextTips(str);
             }
