@@ -48,27 +48,27 @@ namespace CNet
 
         public void writeByte(byte v)
         {
-            Span(1)[0] = v;
+            AppendSpan(1)[0] = v;
         }
 
         public void writeShort(short v)
         {
-            BinaryPrimitives.WriteInt16BigEndian(Span(2), v);
+            BinaryPrimitives.WriteInt16BigEndian(AppendSpan(2), v);
         }
 
         public void writeInt(int v)
         {
-            BinaryPrimitives.WriteInt32BigEndian(Span(4), v);
+            BinaryPrimitives.WriteInt32BigEndian(AppendSpan(4), v);
         }
 
         public void writeLong(long v)
         {
-            BinaryPrimitives.WriteInt64BigEndian(Span(8), v);
+            BinaryPrimitives.WriteInt64BigEndian(AppendSpan(8), v);
         }
 
         public void writeFloat(float v)
         {
-            BinaryPrimitives.WriteSingleBigEndian(Span(4), v);
+            BinaryPrimitives.WriteSingleBigEndian(AppendSpan(4), v);
         }
 
         public void writeString(string v)
@@ -128,7 +128,7 @@ namespace CNet
 
         internal void Append(byte[] src, int offset, int count)
         {
-            src.AsSpan(offset, count).CopyTo(Span(count));
+            src.AsSpan(offset, count).CopyTo(AppendSpan(count));
         }
 
         internal void CopyTo(byte[] dst, int offset)
@@ -137,7 +137,7 @@ namespace CNet
         }
 
         // Grows the array when needed and returns the next count bytes at the end.
-        private Span<byte> Span(int count)
+        private Span<byte> AppendSpan(int count)
         {
             if (m_length + count > m_data.Length)
             {
