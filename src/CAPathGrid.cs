@@ -27,7 +27,7 @@ public class CAPathGrid : MonoBehaviour
     private int zStartZ;
     private int zEndX;
     private int zEndZ;
-    private List<uint> zLastAvatarDic = new List<uint>();
+    private List<uint> zLastAvatarUids = new List<uint>();
 
     /// <summary>
     /// Attached to the main camera. The A* grid singleton is created alongside it.
@@ -68,9 +68,9 @@ public class CAPathGrid : MonoBehaviour
         if (CAStar.CAPathGrid.GetInstance().InitGrid(obj))
         {
             Debug.Log("初始化格子InitGrid 成功");
-            CAStar.CAPathGrid zCitem = CAStar.CAPathGrid.GetInstance();
-            mapWidth = zCitem.GetWidth();
-            mapHeight = zCitem.GetHeight();
+            CAStar.CAPathGrid grid = CAStar.CAPathGrid.GetInstance();
+            mapWidth = grid.GetWidth();
+            mapHeight = grid.GetHeight();
             for (int x = 0; x < mapWidth; x++)
             {
                 for (int y = 0; y < mapHeight; y++)
@@ -79,7 +79,7 @@ public class CAPathGrid : MonoBehaviour
                     // 7.5 with the floor height sampled there.
                     float x2 = x + 0.5f;
                     float y2 = y + 0.5f;
-                    zCitem.ChangeItemPos(x, y, x2, CSceneManager.getFloorY(x2, y2), y2);
+                    grid.ChangeItemPos(x, y, x2, CSceneManager.getFloorY(x2, y2), y2);
                 }
             }
         }
@@ -131,7 +131,7 @@ public class CAPathGrid : MonoBehaviour
 
         // First pass: clear every dynamic block in the window, remembering which characters held
         // one.
-        zLastAvatarDic.Clear();
+        zLastAvatarUids.Clear();
         CAStar.CAPathGrid grid = CAStar.CAPathGrid.GetInstance();
         for (int x = zStartX; x <= zEndX; x++)
         {
@@ -145,7 +145,7 @@ public class CAPathGrid : MonoBehaviour
                         grid.ChangeItemWall(x, z, false);
                         if (node.uid != 0)
                         {
-                            zLastAvatarDic.Add(node.uid);
+                            zLastAvatarUids.Add(node.uid);
                         }
                         grid.ChangeItemUID(x, z, 0);
                     }
@@ -156,23 +156,23 @@ public class CAPathGrid : MonoBehaviour
 
         // Second pass: re-mark cells. Previous holders go first, then the local player, then
         // everyone else, so a cell that one character gets is not taken by another.
-        foreach (uint id in zLastAvatarDic)
+        foreach (uint id in zLastAvatarUids)
         {
             CAvatar cAvatar = CAvatarManager.getInstance().GetCAvatar(id);
-            CheckAction(cAvatar);
+            MarkAvatarCell(cAvatar);
         }
 
-        if (!zLastAvatarDic.Contains(myself.avatarUid))
+        if (!zLastAvatarUids.Contains(myself.avatarUid))
         {
-            CheckAction(myself);
+            MarkAvatarCell(myself);
         }
 
         Dictionary<uint, CAvatar>.Enumerator enumerator = CAvatarManager.getInstance().m_dicAvatar.GetEnumerator();
         while (enumerator.MoveNext())
         {
-            if (!zLastAvatarDic.Contains(enumerator.Current.Key))
+            if (!zLastAvatarUids.Contains(enumerator.Current.Key))
             {
-                CheckAction(enumerator.Current.Value);
+                MarkAvatarCell(enumerator.Current.Value);
             }
         }
     }
@@ -181,7 +181,7 @@ public class CAPathGrid : MonoBehaviour
     /// Only characters on the Wall layer block, and only inside the window that Update clears. A
     /// cell already holding a static wall or another character keeps what it has.
     /// </summary>
-    void CheckAction(CAvatar zCAvatar)
+    void MarkAvatarCell(CAvatar zCAvatar)
     {
         if (zCAvatar && zCAvatar.transform && zCAvatar.gameObject.layer == LAYER_WALL)
         {
