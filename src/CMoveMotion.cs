@@ -40,13 +40,13 @@ public class CMoveMotion : IBehaviour
 
     protected float m_fAngleDesireY = 0f;
 
-    protected float m_FirstSpeed = 10;
+    protected float m_MoveSpeed = 10;
 
     protected float m_ChargeSpeed = 10;
     protected float m_BePushedSpeed = 10;
 
     private float m_currentDistance = 0;
-    private float m_currentDistanceT = 0;
+    private float m_currentDistanceTotal = 0;
 
     private bool m_isCharge = false;
     private bool m_isBePushed = false;
@@ -95,11 +95,11 @@ public class CMoveMotion : IBehaviour
     public float moveSpeed
     {
         // Walking moves at half the stored speed, e.g. a stored 10 gives 5 while walking.
-        get { return isWalk ? m_FirstSpeed / 2f : m_FirstSpeed; }
+        get { return isWalk ? m_MoveSpeed / 2f : m_MoveSpeed; }
         set 
         { 
-            m_FirstSpeed = value; 
-            m_step = Time.deltaTime * m_FirstSpeed; 
+            m_MoveSpeed = value; 
+            m_step = Time.deltaTime * m_MoveSpeed; 
             if(isWalk)
             {
                 m_step = m_step / 2f;
@@ -148,7 +148,7 @@ public class CMoveMotion : IBehaviour
         m_PathList.Clear();
         m_vDirectionPos = _directPos;
         m_vDirectionMove = CMathX.Direction(m_transform.position, m_vDirectionPos);
-        m_currentDistance = m_currentDistanceT = Vector3.Distance(m_transform.position, m_vDirectionPos);
+        m_currentDistance = m_currentDistanceTotal = Vector3.Distance(m_transform.position, m_vDirectionPos);
         m_fAngleDesireY = CMathX.GetEualrAngleFormDirection(m_vDirectionMove).y;
         isTurnto = false;
         m_isMoveStop = false;
@@ -183,15 +183,14 @@ public class CMoveMotion : IBehaviour
 
         foreach (var item in pPath)
         {
-            Vector3 vs = new Vector3(item.x, item.y, item.z);
-            m_PathList.Add(vs);
+            m_PathList.Add(item);
         }
 
         // The first point becomes the current waypoint and is removed; an empty path would throw
         // here.
         m_vDirectionPos = m_PathList[0];
         m_vDirectionMove = CMathX.Direction(m_transform.position, m_vDirectionPos);
-        m_currentDistance = m_currentDistanceT = Vector3.Distance(m_transform.position, m_vDirectionPos);
+        m_currentDistance = m_currentDistanceTotal = Vector3.Distance(m_transform.position, m_vDirectionPos);
         m_fAngleDesireY = CMathX.GetEualrAngleFormDirection(m_vDirectionMove).y;
         m_PathList.RemoveAt(0);
         isTurnto = false;
@@ -317,9 +316,9 @@ public class CMoveMotion : IBehaviour
             m_step = moveSpeed * Time.deltaTime;
             // The step is adjusted so the segment divides into whole steps, e.g. length 10 with
             // step 3 gives round(3.33)=3 steps of 3.33.
-            if(m_currentDistanceT % m_step != 0)
+            if(m_currentDistanceTotal % m_step != 0)
             {
-                m_step = m_currentDistanceT / Mathf.Max(Mathf.RoundToInt(m_currentDistanceT / m_step), 1);
+                m_step = m_currentDistanceTotal / Mathf.Max(Mathf.RoundToInt(m_currentDistanceTotal / m_step), 1);
             }
             // Never steps past the end point.
             m_step = Mathf.Min(m_step, d);
@@ -332,7 +331,7 @@ public class CMoveMotion : IBehaviour
                 {
                     m_vDirectionPos = m_PathList[0];
                     m_vDirectionMove = CMathX.Direction(m_transform.position, m_vDirectionPos);
-                    m_currentDistance = m_currentDistanceT = Vector3.Distance(m_transform.position, m_vDirectionPos);
+                    m_currentDistance = m_currentDistanceTotal = Vector3.Distance(m_transform.position, m_vDirectionPos);
                     m_fAngleDesireY = CMathX.GetEualrAngleFormDirection(m_vDirectionMove).y;
                     m_PathList.RemoveAt(0);
                     isTurnto = false;
@@ -403,7 +402,7 @@ public class CMoveMotion : IBehaviour
     {
         m_isMoveStop = true;
         m_currentDistance = 0f;
-        m_currentDistanceT = 0f;
+        m_currentDistanceTotal = 0f;
 
         isTurnto = true;
         isIdle = true;
@@ -434,11 +433,11 @@ public class CMoveMotion : IBehaviour
     /// Returns false when no transform or controller is set, and the caller then does not reduce
     /// the remaining distances.
     /// </summary>
-    protected bool Move(Vector3 _vecto)
+    protected bool Move(Vector3 _motion)
     {
         if (m_transform != null && m_characterController != null)
         {
-            CollisionFlags cf = m_characterController.Move(_vecto);
+            m_characterController.Move(_motion);
 
             m_currentPos = m_transform.position;
             float floorY = CSceneManager.getFloorY(m_currentPos.x, m_currentPos.z);
