@@ -31,7 +31,7 @@ public class CAnimationMotion : IBehaviour
 
     private Animation m_Animation;
 	[DoNotToLuaAttribute]
-    public Animation Aniamtor
+    public Animation animation
     {
         get { return m_Animation; }
         set { m_Animation = value; }
@@ -66,8 +66,7 @@ public class CAnimationMotion : IBehaviour
         // Builds one entry per clip on the component, each carrying this object's uid.
         foreach (AnimationState obj in m_Animation)
         {
-            UnitAnimation item = new UnitAnimation(obj.clip.name, obj.clip.length, this.uid);
-            lstAniamtion.Add(item);
+            lstAniamtion.Add(new UnitAnimation(obj.clip.name, obj.clip.length, this.uid));
         }
     }
 

@@ -104,13 +104,13 @@ public class CAvatar : MonoBehaviour {
 	public void InitAnimationMotion()
 	{
 		animation = avatar.GetComponent<Animation> ();
-		// Without an Animation component, animationMotion keeps its earlier animator, which may be
+		// Without an Animation component, animationMotion keeps its earlier animation, which may be
 		// none.
 		if(animation == null)
 		{
 			return;
 		}
-		animationMotion.Aniamtor = animation;
+		animationMotion.animation = animation;
 	}
 	
 	public void InitElementUpdate()
