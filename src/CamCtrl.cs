@@ -50,7 +50,7 @@ public class CamCtrl : MonoBehaviour
 	private bool isFollow = true;
 	private const float TopRange = 25;
 	private const float TopH = 15;
-	private Vector3 tmpPos = new Vector3(1, 0, 0);
+	private Vector3 rotateAxis = Vector3.right;
 	private Vector3 deltaPos = Vector3.zero;
 	/// <summary>
 	/// Offset steps chosen by direction % 4. For example, shakeX 0.2 with shakeXTimes 2 gives 0.2,
@@ -86,7 +86,7 @@ public class CamCtrl : MonoBehaviour
 		// about 9.5 and about 14.1 back.
 		m_transform.position = targetTransform.position;
 		m_transform.position -= Vector3.forward * m_distance;
-		m_transform.RotateAround(targetTransform.position, tmpPos, m_rotationX);
+		m_transform.RotateAround(targetTransform.position, rotateAxis, m_rotationX);
 		m_transform.LookAt(targetTransform.position + Vector3.up * m_targetDisUp);
 		
 		if(shakeOrder != null && shakeOrder.isShake){
