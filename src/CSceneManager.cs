@@ -19,11 +19,11 @@ public class CSceneManager : MonoBehaviour
 	/// -1 means Init has not run yet; getFloorY uses it to trigger lazy creation before the first
 	/// lookup.
 	/// </summary>
-	static LayerMask m_tmpMapMask = -1;
+	static LayerMask m_mapMask = -1;
 	static Vector3 m_tmpVec;
 	static RaycastHit m_tmpHit;
 	string sceName = null;
-	int mapWith = 0;
+	int mapWidth = 0;
 	int mapHeight = 0;
 	private int gcInterval = 27000;
 	public bool IsLoading
@@ -45,7 +45,7 @@ public class CSceneManager : MonoBehaviour
 	}
 	void Init()
 	{
-		m_tmpMapMask = 1 << LayerMask.NameToLayer("Map");
+		m_mapMask = 1 << LayerMask.NameToLayer("Map");
 		m_tmpRay.direction = Vector3.down;
 		enabled = false;
 	}
@@ -56,7 +56,7 @@ public class CSceneManager : MonoBehaviour
 	/// </summary>
 	public static float getFloorY(float x, float z)
 	{
-		if (m_tmpMapMask == -1)
+		if (m_mapMask == -1)
 		{
 			getInstance();
 		}
@@ -96,7 +96,7 @@ public class CSceneManager : MonoBehaviour
 		m_tmpVec.Set(x, 200.0f, z);
 		m_tmpRay.origin = m_tmpVec;
 		m_tmpRay.direction = Vector3.down;
-		if (Physics.Raycast(m_tmpRay, out m_tmpHit, 2000f, m_tmpMapMask))
+		if (Physics.Raycast(m_tmpRay, out m_tmpHit, 2000f, m_mapMask))
 		{
 			return m_tmpHit.point.y;
 		}
@@ -123,11 +123,11 @@ public class CSceneManager : MonoBehaviour
 		string[] lineAryList = heightList.GetRange(1, heightList.Count - 3).ToArray();
 		if (lineAryList.Length == 0)
 			return;
-		mapWith = lineAryList.Length;
+		mapWidth = lineAryList.Length;
 		// The column count comes from the first data row; a longer later row overflows the grid
 		// and throws.
 		mapHeight = lineAryList[0].Split(',').Length;
-		grid = new float[mapWith, mapHeight];
+		grid = new float[mapWidth, mapHeight];
 		for (int i = 0; i < lineAryList.Length; i++)
 		{
 			string str = lineAryList[i];
@@ -180,10 +180,10 @@ public class CSceneManager : MonoBehaviour
 		}
 
 		int index = 0;
-		foreach (Vector3 var in pathAryList)
+		foreach (Vector3 point in pathAryList)
 		{
 			index += 1;
-			defPos[index] = var;
+			defPos[index] = point;
 		}
 		if (tarList.Count > 0)
 		{
@@ -311,7 +311,7 @@ public class CSceneManager : MonoBehaviour
 		int loadCnt = (int)param;
 		for (int i = 1; i < loadCnt; ++i)
 		{
-			resCache = Instantiate(itemObj) as GameObject;
+			resCache = Instantiate(itemObj);
 			resCache.name = itemObj.name;
 			CLoader.CPoolManager.GetInstance().CacheGameObject(itemObj.name, resCache);
 		}
