@@ -201,12 +201,10 @@ public class CAvatarManager
         {
             cavatar = GetMyself();
         }
-        GameObject go;
         GameObject clone = null;
         if (cavatar != null)
         {
-            go = cavatar.gameObject;
-            clone = GameObject.Instantiate(go, Vector3.zero, Quaternion.identity) as GameObject;
+            clone = GameObject.Instantiate(cavatar.gameObject, Vector3.zero, Quaternion.identity);
         }
         return clone;
     }
