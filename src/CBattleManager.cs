@@ -59,7 +59,7 @@ public class CBattleManager : MonoBehaviour
     /// Reuses a free pack when possible and re-enables Update, which disables itself once the queue
     /// is empty.
     /// </summary>
-    public void SetDamageList(object Pparam, float pTime)
+    public void SetDamageList(object pParam, float pTime)
 	{
         DamagePack pack = null;
 		if (m_freeDamageList.Count > 0)
@@ -72,7 +72,7 @@ public class CBattleManager : MonoBehaviour
 			pack = new DamagePack();
 		}
 
-		pack.param = Pparam;
+		pack.param = pParam;
 		pack.time = pTime;
 
 		m_usingDamageList.Add(pack);

@@ -141,13 +141,13 @@ public class CAvatarElementUpdate : MonoBehaviour
         List<CombineInstance> combines = new List<CombineInstance>();
         {
             // One combine entry per submesh, so each submesh keeps its own material slot.
-            int j = pData.mesh.subMeshCount;
+            int subMeshCount = pData.mesh.subMeshCount;
             CombineInstance comb;
-            for (int j1 = 0; j1 < j; j1++)
+            for (int j = 0; j < subMeshCount; j++)
             {
                 comb = new CombineInstance();
                 comb.mesh = pData.mesh;
-                comb.subMeshIndex = j1;
+                comb.subMeshIndex = j;
                 combines.Add(comb);
             }
         }
@@ -166,18 +166,18 @@ public class CAvatarElementUpdate : MonoBehaviour
 
         List<string> ls = (List<string>)param;
         string part = ls[0];
-        string pCacheAssetName = ls[1];
+        string cacheAssetName = ls[1];
 
 
 
         CAvaPartData data = obj as CAvaPartData;
 		if (data == null)
 		{
-            Debug.LogError(string.Concat(pCacheAssetName, " is not CAvaPartData ", obj == null ? "null" : obj.GetType().ToString()));
+            Debug.LogError(string.Concat(cacheAssetName, " is not CAvaPartData ", obj == null ? "null" : obj.GetType().ToString()));
             return;
 		}
-        m_cacheAssetData[pCacheAssetName] = GetPartDatas(data);
-        m_partDatas[part] = m_cacheAssetData[pCacheAssetName];
+        m_cacheAssetData[cacheAssetName] = GetPartDatas(data);
+        m_partDatas[part] = m_cacheAssetData[cacheAssetName];
         MergePart();
     }
     [DoNotToLua]
@@ -200,8 +200,8 @@ public class CAvatarElementUpdate : MonoBehaviour
 
         foreach (KeyValuePair<string, ArrayList> pi in m_partDatas)
         {
-            combines = (List<CombineInstance>)pi.Value[0];
-            content = (string[])pi.Value[1];
+            combines = (List<CombineInstance>)pi.Value[T_cbi];
+            content = (string[])pi.Value[T_bone];
 
             for (int i = 0; i < combines.Count; i++)
             {
@@ -223,7 +223,7 @@ public class CAvatarElementUpdate : MonoBehaviour
             // The part's one material serves each of its submeshes.
             for (int i = 0; i < combines.Count; i++)
             {
-                m_materials.Add((Material)pi.Value[2]);
+                m_materials.Add((Material)pi.Value[T_mat]);
             }
         }
 
