@@ -2,7 +2,7 @@ using SLua;
 
 /// <summary>
 /// Per-frame step of the local player, ticked by CUpdatework in LateUpdate after the Lua events.
-/// Nothing in the game gives it work yet, so onUpdate does nothing.
+/// It has no work of its own, so onUpdate does nothing.
 /// </summary>
 [CustomLuaClass]
 public class CPlayerStep
