@@ -106,21 +106,21 @@ public class SceneGridDrawer : MonoBehaviour {
         if (m_gridWalkble == null || m_gridHeight == null) {
             return;
         }
-        Vector3 tV32 = new Vector3();
+        Vector3 point = new Vector3();
         for (int i = 0; i < m_gridWalkble.GetLength(0); i += 1) {
-            tV32.x = i + 0.5f;
+            point.x = i + 0.5f;
             for (int j = 0; j < m_gridWalkble.GetLength(1); j += 1) {
-                tV32.z = j + 0.5f;
+                point.z = j + 0.5f;
                 if (m_gridWalkble[i, j] == 1) {
-                    tV32.y = m_gridHeight[i, j];
+                    point.y = m_gridHeight[i, j];
                     // A stored height of 0 or 1 is treated as unset and replaced by a raycast
                     // against the scene.
-                    if (tV32.y == 0 || tV32.y == 1) {
-                        tV32.y = getFloorYByRay(tV32.x, tV32.z);
+                    if (point.y == 0 || point.y == 1) {
+                        point.y = getFloorYByRay(point.x, point.z);
                     }
 
                     Gizmos.color = Color.green;
-                    Gizmos.DrawCube(tV32, new Vector3(0.1f, 0.2f, 0.1f));
+                    Gizmos.DrawCube(point, new Vector3(0.1f, 0.2f, 0.1f));
                 }
             }
         }
