@@ -81,7 +81,7 @@ public class FXController : MonoBehaviour
 
     public void PlayAnim(GameObject go, string name, bool isCrossFade)
     {
-        Animation ani = go.GetComponent<Animation>() as Animation;
+        Animation ani = go.GetComponent<Animation>();
         if (isCrossFade)
         {
             ani.CrossFade(name);
@@ -464,7 +464,7 @@ public class FXController : MonoBehaviour
             return;
         for (int i = 0; i < mListMaterial.Length; ++i)
         {
-            Material m = mListMaterial[i] as Material;
+            Material m = mListMaterial[i];
             if (m != null)
             {
                 string[] list_replace = mListTextureName[i].Split('|');
