@@ -28,9 +28,9 @@ public class CEfxOnUISet : MonoBehaviour {
     private GameObject m_GO = null;
     private RaycastHit hit;
 
-    private Vector3 tmpPos = new Vector3();
+    private Vector3 tmpScale = new Vector3();
     private float preScaleFactor = 1f;
-    private FXController fXController = null;
+    private FXController fxController = null;
     private bool isSend = false;
 
     void Update()
@@ -43,7 +43,7 @@ public class CEfxOnUISet : MonoBehaviour {
             }
 
             // isSend lets the finish event go once per play; activating or reloading clears it.
-            if (!isSend && fXController != null && fXController.IsPlay == false)
+            if (!isSend && fxController != null && fxController.IsPlay == false)
             {
                 isSend = true;
                 if (!string.IsNullOrEmpty(finshEventID))
@@ -66,8 +66,8 @@ public class CEfxOnUISet : MonoBehaviour {
             Ray ray = CCamera.getInstance().uiCamera.ScreenPointToRay(pPos);
             // Only colliders on the "Back2d" layer are hit, and the event fires only if the hit is
             // this object.
-            LayerMask layoutMask = 1 << LayerMask.NameToLayer("Back2d");
-            if (Physics.Raycast(ray, out hit, 5000f , layoutMask.value) && hit.collider.gameObject == gameObject)
+            LayerMask layerMask = 1 << LayerMask.NameToLayer("Back2d");
+            if (Physics.Raycast(ray, out hit, 5000f , layerMask.value) && hit.collider.gameObject == gameObject)
             {
                 CMonUIManager.getInstance().sendEvent(eventID, gameObject, targetKey, name);
             }
@@ -82,26 +82,24 @@ public class CEfxOnUISet : MonoBehaviour {
         if (m_GO == null)
             return;
 
-        float fEffectScale = pValue;
         // The base scale is 360 times the factor, matching the scale OnHandleChange sets.
-        tmpPos.x = 360.0f * fEffectScale;
-        tmpPos.y = tmpPos.x;
-        tmpPos.z = tmpPos.x;
-        m_GO.transform.localScale = tmpPos;
-        float scaleValue = pValue;
+        tmpScale.x = 360.0f * pValue;
+        tmpScale.y = tmpScale.x;
+        tmpScale.z = tmpScale.x;
+        m_GO.transform.localScale = tmpScale;
 
-        ParticleSystem[] particleses = m_GO.GetComponentsInChildren<ParticleSystem>(true);
-        foreach (ParticleSystem particles in particleses)
+        ParticleSystem[] particleSystems = m_GO.GetComponentsInChildren<ParticleSystem>(true);
+        foreach (ParticleSystem particles in particleSystems)
         {
             particles.Stop();
 
             ParticleSystem.MainModule main = particles.main;
             // Multiplies the current constants, so calling this twice compounds, e.g. 2 then 2
             // gives 4 times the speed; curve values are read only as their constant.
-            main.startSpeed = scaleValue * main.startSpeed.constant;
-            main.startSize = scaleValue * main.startSize.constant;
-            main.gravityModifier = scaleValue * main.gravityModifier.constant;
-            main.startRotation = scaleValue * main.startRotation.constant;
+            main.startSpeed = pValue * main.startSpeed.constant;
+            main.startSize = pValue * main.startSize.constant;
+            main.gravityModifier = pValue * main.gravityModifier.constant;
+            main.startRotation = pValue * main.startRotation.constant;
 
             particles.Play();
         }
@@ -175,10 +173,10 @@ public class CEfxOnUISet : MonoBehaviour {
         if (m_GO != null)
         {
             m_GO.SetActive(pBool);
-            if (pBool && fXController != null)
+            if (pBool && fxController != null)
             {
-                fXController.enabled = true;
-                fXController.play();
+                fxController.enabled = true;
+                fxController.play();
             }
         }
 
@@ -270,14 +268,14 @@ public class CEfxOnUISet : MonoBehaviour {
             // frame.
             Util.ChangeLayer(m_GO, layerName);
             
-            fXController = m_GO.GetComponent<FXController>();
-            if (fXController == null)
+            fxController = m_GO.GetComponent<FXController>();
+            if (fxController == null)
             {
-                fXController = m_GO.AddComponent<FXController>();
+                fxController = m_GO.AddComponent<FXController>();
             }
-            fXController.layer = layerName;
-            fXController.dontRecycle = true;
-            fXController.playByFn(null);
+            fxController.layer = layerName;
+            fxController.dontRecycle = true;
+            fxController.playByFn(null);
 
             m_GO.transform.parent = this.transform;
             m_GO.transform.localPosition = Vector3.zero;
@@ -297,17 +295,17 @@ public class CEfxOnUISet : MonoBehaviour {
 
     void OnHandleChange()
     {
-        if (m_GO == null || fXController == null)
+        if (m_GO == null || fxController == null)
             return;
 
         if (preScaleValue != exfScale && exfScale > 0f)
         {
             // The ratio to the previous scale is used, so changing 2 to 3 applies 1.5.
             float fEffectScale = exfScale / preScaleValue;
-            tmpPos.x = 360.0f * fEffectScale;
-            tmpPos.y = tmpPos.x;
-            tmpPos.z = tmpPos.x;
-            m_GO.transform.localScale = tmpPos;
+            tmpScale.x = 360.0f * fEffectScale;
+            tmpScale.y = tmpScale.x;
+            tmpScale.z = tmpScale.x;
+            m_GO.transform.localScale = tmpScale;
             ScaleEfx(fEffectScale);
             preScaleValue = exfScale;
         }
@@ -325,11 +323,11 @@ public class CEfxOnUISet : MonoBehaviour {
         if(m_GO == null)
             return;
 
-        ParticleSystem[] particleses = m_GO.GetComponentsInChildren<ParticleSystem>(true);
+        ParticleSystem[] particleSystems = m_GO.GetComponentsInChildren<ParticleSystem>(true);
         // Divides by the last factor so particle values track exfScale; after 1.5 then 2 the step
         // is 2/1.5.
         float scaleValue = pValue / preScaleFactor;
-        foreach (ParticleSystem particles in particleses)
+        foreach (ParticleSystem particles in particleSystems)
         {
             particles.Stop();
 
@@ -350,7 +348,7 @@ public class CEfxOnUISet : MonoBehaviour {
         {
             GameObject.Destroy(m_GO);
         }
-        fXController = null;
+        fxController = null;
         isOnLoadExf = false;
         preScaleValue = 1f;
         preRenderQ = 0;
