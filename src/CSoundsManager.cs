@@ -159,8 +159,7 @@ public class CSoundsManager : MonoBehaviour
 	{
 		if (m_dicAudio.ContainsKey(_name))
 		{
-			SoundPlayer sp = m_dicAudio[_name];
-			return sp;
+			return m_dicAudio[_name];
 		}
 		return null;
 	}
