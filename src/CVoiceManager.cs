@@ -63,9 +63,9 @@ public class CVoiceManager
 			// Message types 2 and 3 carry a voice URL that is played on arrival; other types are
 			// only logged.
 			if(msgType == 2 || msgType == 3){
-				VideoTroopsAPI.Instance.AudioToolsPlayOnlineAudio(msgUrl,(string data1)=>{
-					sjson = "播放url完成:" +  data1;
-					Debug.Log("播放url完成:" +  data1);				
+				VideoTroopsAPI.Instance.AudioToolsPlayOnlineAudio(msgUrl,(string playMsg)=>{
+					sjson = "播放url完成:" +  playMsg;
+					Debug.Log("播放url完成:" +  playMsg);				
 					
 				});
 			}
@@ -140,12 +140,12 @@ public class CVoiceManager
 					filePath = JsonHelp.getStringValue (json, "filePath");
 					duration =JsonHelp.getIntValue (json, "voiceDuration");
 				},
-				(string data1)=>
+				(string uploadMsg)=>
 				{
-					Debug.Log("上传完成:" + data1);
-					sjson = "上传完成:" + data1;
+					Debug.Log("上传完成:" + uploadMsg);
+					sjson = "上传完成:" + uploadMsg;
 
-					JsonData json = JsonMapper.ToObject ( data1);
+					JsonData json = JsonMapper.ToObject ( uploadMsg);
 					string voiceUrl = JsonHelp.getStringValue (json, "voiceUrl");
 					// Duration arrives in milliseconds and is rounded up to whole seconds, e.g.
 					// 2300 ms gives 3.
@@ -154,12 +154,12 @@ public class CVoiceManager
 					// OnRecordAndUploadSucc expects.
 					CLuaManager.getInstance().callFunction("voice_mgr.OnRecordAndUploadSucc",new object[]{voiceUrl,voiceUrl,filePath});
 				}, 
-				(string data2)=>
+				(string speechMsg)=>
 				{
-              		Debug.Log("识别完成:" + data2); 
-					sjson = "识别完成:" + data2;
+              		Debug.Log("识别完成:" + speechMsg); 
+					sjson = "识别完成:" + speechMsg;
 
-					JsonData json = JsonMapper.ToObject ( data2);
+					JsonData json = JsonMapper.ToObject ( speechMsg);
 					string text = JsonHelp.getStringValue (json, "text");
 					string fileId = JsonHelp.getStringValue (json, "voiceUrl");
 					CLuaManager.getInstance().callFunction("voice_mgr.OnSpeechSucc",new object[]{fileId,text});
@@ -173,8 +173,6 @@ public class CVoiceManager
 	public void RecordStop(bool pBool)
 	{
 		// With pBool false the recording is left running and nothing is stopped.
-		string _voiceKey = voiceKey;
-		string _voiceFilePath = voiceFilePath;
 		if (!pBool) {
 			return ;
 		}
@@ -199,10 +197,10 @@ public class CVoiceManager
 	public void RecordStartPlay(string strFilePath)
 	{
 		VideoTroopsAPI.Instance.AudioToolsPlayOnlineAudio(strFilePath,
-		                                                  (string data1)=>
+		                                                  (string playMsg)=>
 		{
-			sjson = "播放url完成:" +  data1;
-			Debug.Log("播放url完成:" +  data1);				
+			sjson = "播放url完成:" +  playMsg;
+			Debug.Log("播放url完成:" +  playMsg);				
 			CLuaManager.getInstance().callFunction("voice_mgr.OnRecordPlaySucc",new object[]{sjson});
 		});
 	}
