@@ -61,12 +61,12 @@ public class ParticleClip : MonoBehaviour
     private Vector4 CalcClipArea()
     {
         Vector4 region = _panel.finalClipRegion;
-        Vector4 v4 = new Vector4();
+        Vector4 edges = new Vector4();
         // Turns centre and size into edges: centre 0, height 400 gives y from -200 to 200.
-        v4.x = region.x - region.z * 0.5f;
-        v4.y = region.y - region.w * 0.5f;
-        v4.z = region.x + region.z * 0.5f;
-        v4.w = region.y + region.w * 0.5f;
+        edges.x = region.x - region.z * 0.5f;
+        edges.y = region.y - region.w * 0.5f;
+        edges.z = region.x + region.z * 0.5f;
+        edges.w = region.y + region.w * 0.5f;
         Vector3 relative = _panel.transform.position - _uiroot.transform.position;
         float halfHeight = 1.0f;
         float height = halfHeight * 2f;
@@ -75,10 +75,10 @@ public class ParticleClip : MonoBehaviour
         float unitRatio = height / _uiroot.activeHeight;
 
         Vector4 area = new Vector4();
-        area.x = relative.x + v4.x * unitRatio;
-        area.y = relative.y + v4.y * unitRatio;
-        area.z = relative.x + v4.z * unitRatio;
-        area.w = relative.y + v4.w * unitRatio;
+        area.x = relative.x + edges.x * unitRatio;
+        area.y = relative.y + edges.y * unitRatio;
+        area.z = relative.x + edges.z * unitRatio;
+        area.w = relative.y + edges.w * unitRatio;
         return area;
     }
 }
