@@ -17,22 +17,22 @@ namespace CloudVoiceVideoTroops
         private static readonly Dictionary<CvListenerEven, List<Action<object>>> s_listeners =
             new Dictionary<CvListenerEven, List<Action<object>>>();
 
-        public static void AddListener(CvListenerEven even, Action<object> listener)
+        public static void AddListener(CvListenerEven listenerEvent, Action<object> listener)
         {
             List<Action<object>> list;
-            if (!s_listeners.TryGetValue(even, out list))
+            if (!s_listeners.TryGetValue(listenerEvent, out list))
             {
                 list = new List<Action<object>>();
-                s_listeners.Add(even, list);
+                s_listeners.Add(listenerEvent, list);
             }
             list.Add(listener);
         }
 
         // Called on the main thread by VideoTroopsAPI.
-        internal static void Notify(CvListenerEven even, string json)
+        internal static void Notify(CvListenerEven listenerEvent, string json)
         {
             List<Action<object>> list;
-            if (!s_listeners.TryGetValue(even, out list))
+            if (!s_listeners.TryGetValue(listenerEvent, out list))
             {
                 return;
             }
