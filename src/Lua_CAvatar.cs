@@ -3,17 +3,9 @@ using System;
 using UnityEngine;
 using UnityEngine.Scripting;
 
-/// <summary>
-/// Each wrapper is marked Preserve so managed-code stripping keeps it. Nothing in C# calls these
-/// methods directly; they are reached only through the delegates registered in reg.
-/// </summary>
 [Preserve]
 public class Lua_CAvatar : LuaObject
 {
-	/// <summary>
-	/// MonoPInvokeCallback lets the method be passed as a native Lua callback under AOT builds.
-	/// Removing it can break calls from Lua on those platforms.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int InitAnimationMotion(IntPtr l)
@@ -24,8 +16,6 @@ public class Lua_CAvatar : LuaObject
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.InitAnimationMotion();
 			LuaObject.pushValue(l, true);
-			// The return value is the number of values pushed onto the Lua stack. Methods with no
-			// result push only the success flag, so this is 1.
 			result = 1;
 		}
 		catch (Exception exception)
@@ -82,8 +72,6 @@ public class Lua_CAvatar : LuaObject
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			int capsuleType;
-			// The capsule type is read as an int and passed through unchanged. Any range check is
-			// up to CAvatar.
 			LuaObject.checkType(l, 2, out capsuleType);
 			cAvatar.SetCapsuleController(capsuleType);
 			LuaObject.pushValue(l, true);
@@ -124,8 +112,6 @@ public class Lua_CAvatar : LuaObject
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			string layer;
-			// SetLayer takes the layer as a string. The registered mLayer member writes the field
-			// directly, while mLayerInt is read-only from Lua.
 			LuaObject.checkType(l, 2, out layer);
 			cAvatar.SetLayer(layer);
 			LuaObject.pushValue(l, true);
@@ -183,15 +169,10 @@ public class Lua_CAvatar : LuaObject
 		int result;
 		try
 		{
-			// SetDie reads three positional arguments, at stack slots 2, 3 and 4, and passes them
-			// on in that order. A script that leaves one out fails in checkType before CAvatar is
-			// touched.
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			bool flag;
 			LuaObject.checkType(l, 2, out flag);
 			uint num;
-			// The second argument is read as an unsigned integer, so the Lua number has to be
-			// convertible to uint.
 			LuaObject.checkType(l, 3, out num);
 			bool flag2;
 			LuaObject.checkType(l, 4, out flag2);
@@ -239,8 +220,6 @@ public class Lua_CAvatar : LuaObject
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			float brightness;
 			LuaObject.checkType(l, 2, out brightness);
-			// Argument order from Lua is brightness first and part name second. ChangeColor
-			// follows the same order, with the colour first and the part second.
 			string part;
 			LuaObject.checkType(l, 3, out part);
 			cAvatar.ChangeBrightness(brightness, part);
@@ -264,13 +243,9 @@ public class Lua_CAvatar : LuaObject
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			string part;
 			LuaObject.checkType(l, 2, out part);
-			// The part name comes from argument 2. Methods that take a part name use it as a plain
-			// string; an empty or unknown name goes straight to CAvatar.
 			float brightness = cAvatar.GetBrightness(part);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, brightness);
-			// The count is 2 because the success flag is pushed before the value, and Lua receives
-			// them in that order: true, then the brightness.
 			result = 2;
 		}
 		catch (Exception exception)
@@ -328,12 +303,7 @@ public class Lua_CAvatar : LuaObject
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			CAvatarElementUpdate avatarElementUpdate;
-			// The generic checkType converts argument 2 to the expected type. A value of the wrong
-			// type raises an error, which the catch block reports to Lua, and the field is left
-			// unchanged.
 			LuaObject.checkType<CAvatarElementUpdate>(l, 2, out avatarElementUpdate);
-			// The reference is stored as given. Assigning from Lua replaces the component CAvatar
-			// uses for its updates.
 			cAvatar.avatarElementUpdate = avatarElementUpdate;
 			LuaObject.pushValue(l, true);
 			result = 1;
@@ -354,9 +324,6 @@ public class Lua_CAvatar : LuaObject
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
-			// The value is cast to object so that pushValue uses its general object overload,
-			// pushing the value as a userdata reference rather than through a type-specific
-			// overload.
 			LuaObject.pushValue(l, (object)cAvatar.avatarCapsule);
 			result = 2;
 		}
@@ -577,8 +544,6 @@ public class Lua_CAvatar : LuaObject
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			GameObject avatar;
 			LuaObject.checkType<GameObject>(l, 2, out avatar);
-			// This replaces the GameObject reference that CAvatar holds. The wrapper makes no
-			// check that it matches m_transform.
 			cAvatar.avatar = avatar;
 			LuaObject.pushValue(l, true);
 			result = 1;
@@ -619,8 +584,6 @@ public class Lua_CAvatar : LuaObject
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			Transform transform;
 			LuaObject.checkType<Transform>(l, 2, out transform);
-			// This overwrites the transform reference directly. It sets the field only and does
-			// not move or reparent the object.
 			cAvatar.m_transform = transform;
 			LuaObject.pushValue(l, true);
 			result = 1;
@@ -700,8 +663,6 @@ public class Lua_CAvatar : LuaObject
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			uint uid;
-			// Both uid and avatarUid are exposed as separate uint members, and setting one from
-			// Lua does not change the other here.
 			LuaObject.checkType(l, 2, out uid);
 			cAvatar.uid = uid;
 			LuaObject.pushValue(l, true);
@@ -937,9 +898,6 @@ public class Lua_CAvatar : LuaObject
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			Transform transform;
 			LuaObject.checkType<Transform>(l, 2, out transform);
-			// This is the only weapon transform that Lua can assign. Setting it to a different
-			// Transform bypasses whatever initPoint or ClearWeaponTransform would otherwise set
-			// up.
 			cAvatar.rightWeaponTransform = transform;
 			LuaObject.pushValue(l, true);
 			result = 1;
@@ -954,11 +912,7 @@ public class Lua_CAvatar : LuaObject
 	[Preserve]
 	public static void reg(IntPtr l)
 	{
-		// Every addMember call below attaches to the type table opened here, so this call must
-		// come first and createTypeMetatable must come last.
 		LuaObject.getTypeTable(l, "CAvatar");
-		// Members registered without a name are exposed under the method's own name, so renaming a
-		// wrapper here renames it for every Lua script that calls it.
 		LuaObject.addMember(l, Lua_CAvatar.InitAnimationMotion);
 		LuaObject.addMember(l, Lua_CAvatar.InitElementUpdate);
 		LuaObject.addMember(l, Lua_CAvatar.InitCapsuleController);
@@ -982,8 +936,6 @@ public class Lua_CAvatar : LuaObject
 		LuaObject.addMember(l, "m_transform", Lua_CAvatar.get_m_transform, Lua_CAvatar.set_m_transform, true);
 		LuaObject.addMember(l, "mLayer", Lua_CAvatar.get_mLayer, Lua_CAvatar.set_mLayer, true);
 		LuaObject.addMember(l, "uid", Lua_CAvatar.get_uid, Lua_CAvatar.set_uid, true);
-		// A null setter makes the member read-only from Lua. The same applies to the head, hook,
-		// left and right transform members below, while rightWeaponTransform keeps a setter.
 		LuaObject.addMember(l, "mLayerInt", Lua_CAvatar.get_mLayerInt, null, true);
 		LuaObject.addMember(l, "avatarUid", Lua_CAvatar.get_avatarUid, Lua_CAvatar.set_avatarUid, true);
 		LuaObject.addMember(l, "avatarType", Lua_CAvatar.get_avatarType, Lua_CAvatar.set_avatarType, true);
@@ -992,11 +944,7 @@ public class Lua_CAvatar : LuaObject
 		LuaObject.addMember(l, "leftTransform", Lua_CAvatar.get_leftTransform, null, true);
 		LuaObject.addMember(l, "rightTransform", Lua_CAvatar.get_rightTransform, null, true);
 		LuaObject.addMember(l, "leftWeaponTransform", Lua_CAvatar.get_leftWeaponTransform, null, true);
-		// Of the two weapon transforms, only the right one can be assigned from Lua. The left one
-		// can only be read, or reset through ClearWeaponTransform.
 		LuaObject.addMember(l, "rightWeaponTransform", Lua_CAvatar.get_rightWeaponTransform, Lua_CAvatar.set_rightWeaponTransform, true);
-		// Registers the table as the Lua type for CAvatar, with MonoBehaviour as its base, so
-		// members not listed here are looked up on the base type's table.
 		LuaObject.createTypeMetatable(l, null, typeof(CAvatar), typeof(MonoBehaviour));
 	}
 }

@@ -2,38 +2,24 @@ using System;
 using SLua;
 using UnityEngine.Scripting;
 
-/// <summary>
-/// Lua binding for CAvatarData; every member registered in reg maps one-to-one onto a field of the
-/// same name, so renaming a field here without renaming it in reg leaves scripts reading nil.
-/// </summary>
 [Preserve]
 public class Lua_CAvatarData : LuaObject {
-	/// <summary>
-	/// Lua calling convention used throughout: push true as a success flag first, then any result,
-	/// and return the count of values pushed.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	static public int constructor(IntPtr l) {
 		try {
 			CAvatarData o;
 			o=new CAvatarData();
-			// The leading true tells the calling Lua side the call succeeded; the object follows
-			// as the second return value, so the count must stay 2.
 			pushValue(l,true);
 			pushValue(l,o);
 			return 2;
 		}
 		catch(Exception e) {
-			// Any exception, including a bad self or wrong argument type, is turned into a Lua
-			// error here instead of crossing back into native code.
 			return error(l,e);
 		}
 	}
 	[Preserve]
 	static public void reg(IntPtr l) {
-		// reg must open the type table first and close it with createTypeMetatable last; members
-		// added outside that window are not attached to CAvatarData.
 		getTypeTable(l,"CAvatarData");
 		addMember(l,"uid",get_uid,set_uid,true);
 		addMember(l,"isMyself",get_isMyself,set_isMyself,true);
@@ -44,8 +30,6 @@ public class Lua_CAvatarData : LuaObject {
 		addMember(l,"posX",get_posX,set_posX,true);
 		addMember(l,"posZ",get_posZ,set_posZ,true);
 		addMember(l,"isInitCapsule",get_isInitCapsule,set_isInitCapsule,true);
-		// Passing constructor lets scripts call CAvatarData() to build a fresh record with default
-		// field values.
 		createTypeMetatable(l,constructor, typeof(CAvatarData));
 	}
 
@@ -53,8 +37,6 @@ public class Lua_CAvatarData : LuaObject {
 	[Preserve]
 	static public int get_uid(IntPtr l) {
 		try {
-			// checkSelf takes the object from stack slot 1, so every accessor expects the
-			// method-style call obj.field or obj:method.
 			CAvatarData self=(CAvatarData)checkSelf(l);
 			pushValue(l,true);
 			pushValue(l,self.uid);
@@ -70,12 +52,9 @@ public class Lua_CAvatarData : LuaObject {
 		try {
 			CAvatarData self=(CAvatarData)checkSelf(l);
 			UInt32 v;
-			// The new value is read from stack slot 2, right after self; a Lua number is converted
-			// to UInt32 by checkType, which raises on a mismatched type.
 			checkType(l,2,out v);
 			self.uid=v;
 			pushValue(l,true);
-			// Setters push only the success flag, so they return 1 value rather than 2.
 			return 1;
 		}
 		catch(Exception e) {
@@ -185,8 +164,6 @@ public class Lua_CAvatarData : LuaObject {
 		try {
 			CAvatarData self=(CAvatarData)checkSelf(l);
 			System.Int32 v;
-			// avaType is stored as a plain Int32; no range check is done here, so any integer a
-			// script passes is kept.
 			checkType(l,2,out v);
 			self.avaType=v;
 			pushValue(l,true);
@@ -243,8 +220,6 @@ public class Lua_CAvatarData : LuaObject {
 		try {
 			CAvatarData self=(CAvatarData)checkSelf(l);
 			System.Single v;
-			// Lua numbers are doubles; narrowing to Single can lose precision on large map
-			// coordinates.
 			checkType(l,2,out v);
 			self.posX=v;
 			pushValue(l,true);

@@ -2,10 +2,6 @@ using System;
 using SLua;
 using UnityEngine.Scripting;
 
-/// <summary>
-/// Lua binding for CAvatarElementData: one avatar part record with an owner id, part name, asset
-/// name and folder name.
-/// </summary>
 [Preserve]
 public class Lua_CAvatarElementData : LuaObject {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -44,8 +40,6 @@ public class Lua_CAvatarElementData : LuaObject {
 	[Preserve]
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"CAvatarElementData");
-		// Methods are registered by delegate alone, so the Lua name comes from the method name and
-		// must match what scripts call.
 		addMember(l,SetData);
 		addMember(l,"avatarID",get_avatarID,set_avatarID,true);
 		addMember(l,"part",get_part,set_part,true);
@@ -72,8 +66,6 @@ public class Lua_CAvatarElementData : LuaObject {
 	static public int set_avatarID(IntPtr l) {
 		try {
 			CAvatarElementData self=(CAvatarElementData)checkSelf(l);
-			// avatarID uses the same UInt32 type as uid on CAvatarData, so values read from one
-			// can be assigned to the other without conversion.
 			UInt32 v;
 			checkType(l,2,out v);
 			self.avatarID=v;

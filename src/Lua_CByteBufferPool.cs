@@ -3,9 +3,6 @@ using CNet;
 using System;
 using UnityEngine.Scripting;
 
-/// <summary>
-/// Binds CByteBufferPool, the pool of network byte buffers and data packages.
-/// </summary>
 [Preserve]
 public class Lua_CByteBufferPool : LuaObject
 {
@@ -15,8 +12,6 @@ public class Lua_CByteBufferPool : LuaObject
     {
         try
         {
-            // A public constructor is bound too, so scripts can create a separate pool apart from
-            // the getInstance one.
             CByteBufferPool o;
             o = new CByteBufferPool();
             pushValue(l, true);
@@ -60,8 +55,6 @@ public class Lua_CByteBufferPool : LuaObject
 	static public int popDp(IntPtr l) {
 		try {
 			CByteBufferPool self=(CByteBufferPool)checkSelf(l);
-			// popDp and pushDp come as a pair; a package taken with popDp is handed back through
-			// pushDp.
 			CDataPackage ret=self.popDp();
 			pushValue(l,true);
 			pushValue(l,ret);
@@ -77,8 +70,6 @@ public class Lua_CByteBufferPool : LuaObject
 		try {
 			CByteBufferPool self=(CByteBufferPool)checkSelf(l);
 			CDataPackage a1;
-			// checkType accepts any CDataPackage value or nil; the binding does not check where
-			// the package came from.
 			checkType(l,2,out a1);
 			self.pushDp(a1);
 			pushValue(l,true);
@@ -109,8 +100,6 @@ public class Lua_CByteBufferPool : LuaObject
 			CByteBufferPool self=(CByteBufferPool)checkSelf(l);
 			CByteBuffer a1;
 			checkType(l,2,out a1);
-			// The buffer is handed back to the pool; the script should not keep using it after
-			// this call.
 			self.pushByteBuffer(a1);
 			pushValue(l,true);
 			return 1;
@@ -150,7 +139,6 @@ public class Lua_CByteBufferPool : LuaObject
 		try {
 			int v;
 			checkType(l,2,out v);
-            // Writes the static POOL_SIZE for the whole process, not for one pool instance.
             CByteBufferPool.POOL_SIZE = v;
 			pushValue(l,true);
 			return 1;
@@ -177,8 +165,6 @@ public class Lua_CByteBufferPool : LuaObject
 		try {
 			CByteBufferPool v;
 			checkType(l,2,out v);
-            // Overwrites the static m_instance that getInstance reads, so scripts can replace or
-            // clear the shared pool.
             CByteBufferPool.m_instance = v;
 			pushValue(l,true);
 			return 1;
@@ -192,18 +178,13 @@ public class Lua_CByteBufferPool : LuaObject
     static public void reg(IntPtr l)
     {
         getTypeTable(l, "CByteBufferPool");
-        // Methods registered without a name are exposed under their C# method names.
         addMember(l, toString);
         addMember(l, initPool);
         addMember(l, popDp);
         addMember(l, pushDp);
         addMember(l, popByteBuffer);
         addMember(l, pushByteBuffer);
-        // getInstance_s keeps its _s suffix as the script-side name because no explicit name is
-        // given.
         addMember(l, getInstance_s);
-        // The final false marks POOL_SIZE and m_instance as static fields, so no self is checked
-        // when they are read or written.
         addMember(l, "POOL_SIZE", get_POOL_SIZE, set_POOL_SIZE, false);
         addMember(l, "m_instance", get_m_instance, set_m_instance, false);
         createTypeMetatable(l, constructor, typeof(CByteBufferPool));

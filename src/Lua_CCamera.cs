@@ -3,18 +3,12 @@ using System;
 using UnityEngine;
 using UnityEngine.Scripting;
 
-/// <summary>
-/// Binds CCamera, the camera manager, exposing its cameras, light and interface-layer objects to
-/// scripts.
-/// </summary>
 [Preserve]
 public class Lua_CCamera : LuaObject {
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [Preserve]
     static public int getInstance_s(IntPtr l) {
         try {
-                // The result is typed as UnityEngine.Object, so scripts receive whatever
-                // getInstance returns through the generic object push.
                 UnityEngine.Object ret = CCamera.getInstance();
                 pushValue(l,true);
                 pushValue(l,ret);
@@ -43,8 +37,6 @@ public class Lua_CCamera : LuaObject {
         try {
             CCamera self=(CCamera)checkSelf(l);
             UnityEngine.GameObject v;
-            // Any GameObject the script passes, or nil, replaces uiRoot directly; the binding does
-            // no validation.
             checkType(l,2,out v);
             self.uiRoot=v;
             pushValue(l,true);
@@ -74,8 +66,6 @@ public class Lua_CCamera : LuaObject {
             CCamera self=(CCamera)checkSelf(l);
             UnityEngine.Camera v;
             checkType(l,2,out v);
-            // Replacing mainCamera here changes the reference every other reader of this CCamera
-            // instance sees from then on.
             self.mainCamera=v;
             pushValue(l,true);
             return 1;
@@ -311,11 +301,7 @@ public class Lua_CCamera : LuaObject {
     [Preserve]
     static public void reg(IntPtr l) {
         getTypeTable(l, "CCamera");
-		// getInstance is registered as a static function and is called on the type table, not on
-		// an instance.
 		addMember(l,"getInstance",getInstance_s);
-		// The final true in each addMember marks these as instance properties, so reads and writes
-		// need a CCamera self.
 		addMember(l,"uiRoot",get_uiRoot,set_uiRoot,true);
 		addMember(l,"mainCamera",get_mainCamera,set_mainCamera,true);
 		addMember(l,"headCamera",get_headCamera,set_headCamera,true);
@@ -326,9 +312,6 @@ public class Lua_CCamera : LuaObject {
 		addMember(l,"uiAlert",get_uiAlert,set_uiAlert,true);
 		addMember(l,"uiFloat",get_uiFloat,set_uiFloat,true);
 		addMember(l,"uiMask",get_uiMask,set_uiMask,true);
-		// A null constructor means scripts cannot create CCamera and must go through getInstance.
-		// MonoBehaviour is named as the base type so that inherited members resolve through its
-		// metatable.
 		createTypeMetatable(l,null, typeof(CCamera),typeof(UnityEngine.MonoBehaviour));
     }
 }

@@ -4,17 +4,9 @@ using SLua;
 
 
 
-/// <summary>
-/// Binds the DB logger to Lua with the same true-flag-first return convention as the camera
-/// bindings.
-/// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_DB : LuaObject
 {
-    /// <summary>
-    /// AddListener and RemoveListener take no script arguments, and only slot 1 (the instance) is
-    /// checked.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int AddListener(IntPtr l)
@@ -51,8 +43,6 @@ public class Lua_DB : LuaObject
     [UnityEngine.Scripting.Preserve]
     static public int SendLogByHttp(IntPtr l)
     {
-        // Both strings are read before SendLogByHttp runs, so a wrong type in either slot raises a
-        // Lua error before any send happens.
         try
         {
             DB self = (DB)checkSelf(l);
@@ -73,16 +63,12 @@ public class Lua_DB : LuaObject
     [UnityEngine.Scripting.Preserve]
     static public int Log_s(IntPtr l)
     {
-        // Static call, so there is no self. The message is read from slot 1 and the integer from
-        // slot 2, and both are required to match their types.
         try
         {
             System.String a1;
             checkType(l, 1, out a1);
             System.Int32 a2;
             checkType(l, 2, out a2);
-            // The integer is passed straight through with no range check here, so any bounds on it
-            // are left to DB.Log.
             DB.Log(a1, a2);
             pushValue(l, true);
             return 1;
@@ -92,9 +78,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// Uses the same argument layout as Log_s: the message in slot 1 and an integer in slot 2.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int LogWarning_s(IntPtr l)
@@ -114,9 +97,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// Uses the same argument layout as Log_s, routed to DB.LogError.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int LogError_s(IntPtr l)
@@ -152,9 +132,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// Takes no arguments, so whatever is on the Lua stack is ignored.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int FilterLogType_s(IntPtr l)
@@ -170,10 +147,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// The flag comes from slot 1 because this is a static function call, unlike the property
-    /// setters below, which read slot 2.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int EnableDebug_s(IntPtr l)
@@ -206,10 +179,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// A script can change this static limit at runtime. The value is stored without validation, so
-    /// zero or negative values reach DB as written.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int set_HTTP_COUNT_MAX(IntPtr l)
@@ -242,9 +211,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// Stored without validation, the same as HTTP_COUNT_MAX.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int set_HTTP_INTERVAL(IntPtr l)
@@ -277,10 +243,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// Writes a static flag, so the change applies across the whole process rather than to one DB
-    /// instance.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
     static public int set_IsActive(IntPtr l)
@@ -330,10 +292,6 @@ public class Lua_DB : LuaObject
             return error(l, e);
         }
     }
-    /// <summary>
-    /// Registers the DB functions and static properties. All four properties pass false, so they
-    /// are static and read from the type table.
-    /// </summary>
     [UnityEngine.Scripting.Preserve]
     static public void reg(IntPtr l)
     {
@@ -351,8 +309,6 @@ public class Lua_DB : LuaObject
         addMember(l, "HTTP_INTERVAL", get_HTTP_INTERVAL, set_HTTP_INTERVAL, false);
         addMember(l, "IsActive", get_IsActive, set_IsActive, false);
         addMember(l, "IsActiveHttp", get_IsActiveHttp, set_IsActiveHttp, false);
-        // Declares MonoBehaviour as the base type, so inherited members resolve through the parent
-        // metatable.
         createTypeMetatable(l, null, typeof(DB), typeof(UnityEngine.MonoBehaviour));
     }
 }

@@ -5,11 +5,6 @@ using UnityEngine.Scripting;
 [Preserve]
 public class Lua_GameData : LuaObject
 {
-    /// <summary>
-    /// The callback attribute lets an ahead-of-time compiled build hand this static method to
-    /// native Lua as a function pointer. Preserve stops the code stripper from removing it, because
-    /// nothing in C# calls it directly. Any new wrapper needs both attributes.
-    /// </summary>
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [Preserve]
     static public int constructor(IntPtr l)
@@ -17,18 +12,12 @@ public class Lua_GameData : LuaObject
         try
         {
             GameData o = new GameData();
-            // Every wrapper pushes true first as a success flag, then any result. The returned
-            // count must match the number of values pushed, here two: the flag and the new object.
-            // If the count and the pushes disagree, the script sees the wrong values.
             pushValue(l, true);
             pushValue(l, o);
             return 2;
         }
         catch (Exception e)
         {
-            // The exception is handed to SLua's error path rather than allowed to cross into
-            // native Lua code, where it could not be caught. The same rule applies in every
-            // wrapper below.
             return error(l, e);
         }
     }
@@ -38,14 +27,8 @@ public class Lua_GameData : LuaObject
     {
         try
         {
-            // Index 1 holds the object the method was called on, so scripts must use colon syntax,
-            // as in data:Init(fn). If the call is made with a dot, argument 1 is not the object
-            // and the check fails.
             GameData self = (GameData)checkSelf(l);
             EVENT_VOID a1;
-            // The Lua argument at index 2 is converted into an EVENT_VOID delegate, so a script
-            // passes a function here. A value that cannot be converted throws, and the catch below
-            // reports it to the script.
             checkDelegate(l, 2, out a1);
             self.Init(a1);
             pushValue(l, true);
@@ -66,11 +49,7 @@ public class Lua_GameData : LuaObject
             System.String a1;
             checkType(l, 2, out a1);
             System.Object a2;
-            // The value is read as System.Object, so any Lua value is accepted as it stands.
-            // Checks on its type, if any, are left to GameData.Save.
             checkType<System.Object>(l, 3, out a2);
-            // Save returns nothing to the script, so only the success flag is pushed and the count
-            // is 1.
             self.Save(a1, a2);
             pushValue(l, true);
             return 1;
@@ -107,8 +86,6 @@ public class Lua_GameData : LuaObject
             GameData self = (GameData)checkSelf(l);
             System.String a1;
             checkType(l, 2, out a1);
-            // The result is pushed as returned. Whatever GetLocalValue yields for a missing key
-            // reaches the script unchanged after the true flag.
             var ret = self.GetLocalValue(a1);
             pushValue(l, true);
             pushValue(l, ret);
@@ -144,8 +121,6 @@ public class Lua_GameData : LuaObject
     {
         try
         {
-            // The name ends in _s to mark a static function. No self is checked, so scripts call
-            // GameData.getInstance() with a dot.
             var ret = GameData.getInstance();
             pushValue(l, true);
             pushValue(l, ret);
@@ -163,8 +138,6 @@ public class Lua_GameData : LuaObject
         try
         {
             pushValue(l, true);
-            // The getter returns two values, the flag and the current static string. The setter
-            // returns only the flag.
             pushValue(l, GameData.key_bigVersion);
             return 2;
         }
@@ -180,8 +153,6 @@ public class Lua_GameData : LuaObject
         try
         {
             System.String v;
-            // The new value must be at argument 2, as passed by SLua's property-set path. A value
-            // that is not a string throws, and the error is reported to the script.
             checkType(l, 2, out v);
             GameData.key_bigVersion = v;
             pushValue(l, true);
@@ -611,20 +582,13 @@ public class Lua_GameData : LuaObject
     [Preserve]
     static public void reg(IntPtr l)
     {
-        // This opens the table that scripts see under the name "GameData". The name must match the
-        // one the script layer looks up.
         getTypeTable(l, "GameData");
         addMember(l, Init);
         addMember(l, Save);
         addMember(l, Delete);
         addMember(l, GetLocalValue);
         addMember(l, GetSourceValue);
-        // The registered name keeps the _s suffix, so scripts must use getInstance_s unless SLua
-        // maps the name for them.
         addMember(l, getInstance_s);
-        // The final false registers each key as a static property on the type table, not on
-        // instances. Scripts therefore read and write these as GameData.key_x, and a write changes
-        // the one shared static value for all callers.
         addMember(l, "key_bigVersion", get_key_bigVersion, set_key_bigVersion, false);
         addMember(l, "key_miniVersion", get_key_miniVersion, set_key_miniVersion, false);
         addMember(l, "key_auditVersion", get_key_auditVersion, set_key_auditVersion, false);
@@ -639,9 +603,6 @@ public class Lua_GameData : LuaObject
         addMember(l, "key_external_test", get_key_external_test, set_key_external_test, false);
         addMember(l, "key_external_channel_id", get_key_external_channel_id, set_key_external_channel_id, false);
         addMember(l, "key_internal_channel_id", get_key_internal_channel_id, set_key_internal_channel_id, false);
-        // The metatable is created only after every member is added, so all entries above must
-        // stay between getTypeTable and this call. The constructor passed here is what runs when a
-        // script calls GameData() as a function.
         createTypeMetatable(l, constructor, typeof(GameData));
     }
 }

@@ -2,39 +2,23 @@ using SLua;
 using System;
 using Object = UnityEngine.Object;
 
-/// <summary>
-/// Lua binding for InputMotion. Every callback uses one return convention: it pushes true before
-/// any result, so the returned count always includes that flag. A thrown exception becomes
-/// error(l,e) rather than crossing into native Lua code.
-/// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_InputMotion : LuaObject
 {
-	/// <summary>
-	/// MonoPInvokeCallback marks each method as a native callback so it can be invoked from Lua
-	/// under AOT builds. Preserve stops code stripping, since these methods are reached only
-	/// through reg.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[UnityEngine.Scripting.Preserve]
 	static public int constructor(IntPtr l)
 	{
 		try {
-			// Returns true plus a new instance. The static members below never read this object,
-			// so scripts get nothing from constructing one.
 			InputMotion o=new InputMotion();
 			pushValue(l,true);
 			pushValue(l,o);
-			// Two values: the success flag, then the result.
 			return 2;
 		}
 		catch(Exception e) {
 			return error(l,e);
 		}
 	}
-	/// <summary>
-	/// Methods ending in _s are static. They take no self, so they read no Lua arguments.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[UnityEngine.Scripting.Preserve]
 	static public int TouchDeltaUpDown_s(IntPtr l)
@@ -86,11 +70,7 @@ public class Lua_InputMotion : LuaObject
 	{
 		try{
 				System.Int32 a1;
-				// Argument index 1 is the first Lua argument because static calls carry no self. A
-				// non-integer argument makes checkType throw, which reaches the catch below.
 				checkType(l,1,out a1);
-				// The int is passed through unchanged; its meaning is decided by
-				// InputMotion.DeviceInputDoubleDown.
 				System.Boolean o = InputMotion.DeviceInputDoubleDown(a1);
 				pushValue(l, true);
 				pushValue(l, o);
@@ -136,7 +116,6 @@ public class Lua_InputMotion : LuaObject
 	{
 		try{
 				System.Int32 a1;
-				// Same argument rule as DeviceInputDoubleDown_s: a single integer at index 1.
 				checkType(l,1,out a1);
 				System.Boolean o = InputMotion.DeviceInputUp(a1);
 				pushValue(l, true);
@@ -153,7 +132,6 @@ public class Lua_InputMotion : LuaObject
 	{
 		try{
 				System.Int32 a1;
-				// Same argument rule as DeviceInputDoubleDown_s: a single integer at index 1.
 				checkType(l,1,out a1);
 				System.Boolean o = InputMotion.DeviceInputDown(a1);
 				pushValue(l, true);
@@ -169,8 +147,6 @@ public class Lua_InputMotion : LuaObject
 	static public int DeviceDeltaPosition_s(IntPtr l)
 	{
 		try {
-				// The Vector3 is pushed as a value, so Lua receives the delta as it was at the
-				// moment of the call.
 				UnityEngine.Vector3 o;
 				o=InputMotion.DeviceDeltaPosition();
 				pushValue(l,true);
@@ -215,11 +191,9 @@ public class Lua_InputMotion : LuaObject
 	{
 		try {
 			System.Single v;
-			// For a property setter, index 1 holds the type table and the new value is at index 2.
 			checkType(l,2,out v);
 			InputMotion.deadZoom=(System.Single)v;
 			pushValue(l,true);
-			// Setters return only the success flag and no value.
 			return 1;
 		}
 		catch(Exception e) {
@@ -245,7 +219,6 @@ public class Lua_InputMotion : LuaObject
 	{
 		try {
 			UnityEngine.Vector2 v;
-			// A Vector2 read from index 2, with the same slot rule as set_deadZoom.
 			checkType(l,2,out v);
 			InputMotion.pos_screenTouch=(UnityEngine.Vector2)v;
 			pushValue(l,true);
@@ -283,10 +256,6 @@ public class Lua_InputMotion : LuaObject
 			return error(l,e);
 		}
 	}
-	/// <summary>
-	/// This and the getters below are read-only. reg passes null as their setter, so assigning to
-	/// them from Lua has no C# setter to run.
-	/// </summary>
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[UnityEngine.Scripting.Preserve]
 	static public int get_MoveDelta_touch(IntPtr l)
@@ -430,15 +399,9 @@ public class Lua_InputMotion : LuaObject
 			return error(l,e);
 		}
 	}
-	/// <summary>
-	/// Builds the Lua "InputMotion" table. The table has to be opened before any addMember call,
-	/// and createTypeMetatable has to come last to seal it.
-	/// </summary>
 	[UnityEngine.Scripting.Preserve]
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"InputMotion");
-    // Functions added without an explicit name are exposed under their C# method names, _s suffix
-    // included.
     addMember(l,TouchDeltaUpDown_s);
     addMember(l,TouchDeltaLeftRight_s);
     addMember(l,TouchInput_s);
@@ -449,8 +412,6 @@ public class Lua_InputMotion : LuaObject
     addMember(l,DeviceInputDown_s);
     addMember(l,DeviceDeltaPosition_s);
     addMember(l,GetMovDelta_s);
-		// The final false registers these members as static, which matches the static InputMotion
-		// fields the accessors read.
 		addMember(l,"deadZoom",get_deadZoom,set_deadZoom,false);
 		addMember(l,"pos_screenTouch",get_pos_screenTouch,set_pos_screenTouch,false);
 		addMember(l,"touchDeltaZoom",get_touchDeltaZoom,set_touchDeltaZoom,false);
@@ -465,7 +426,6 @@ public class Lua_InputMotion : LuaObject
 		addMember(l,"DeviceKeyInputDown",get_DeviceKeyInputDown,null,false);
 		addMember(l,"DeviceKeyInputLeft",get_DeviceKeyInputLeft,null,false);
 		addMember(l,"DeviceKeyInputRight",get_DeviceKeyInputRight,null,false);
-		// Registers constructor as the handler that creates InputMotion instances from Lua.
 		createTypeMetatable(l,constructor, typeof(InputMotion));
 	}
 }

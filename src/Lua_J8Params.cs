@@ -1,26 +1,12 @@
 using System;
 
-/// <summary>
-/// Preserve keeps the stripping step from removing these members, since they are reached only
-/// through registration and native callbacks, never by direct C# calls.
-/// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_J8Params : SLua.LuaObject {
-	/// <summary>
-	/// Each function is entered from native Lua code through a delegate, so the MonoPInvokeCallback
-	/// attribute is needed for ahead-of-time builds to emit a callable entry point.
-	/// </summary>
 	[SLua.MonoPInvokeCallbackAttribute(typeof(SLua.LuaCSFunction))]
 	[UnityEngine.Scripting.Preserve]
 	static public int constructor(IntPtr l) {
-		// No managed exception may cross back into native Lua; every catch turns the exception
-		// into a Lua error through error(l,e) instead.
 		try {
-			// A fresh J8Params with default field values; scripts fill it in afterwards through
-			// the setters.
 			J8Params o=new J8Params();
-			// The leading true is a status flag that precedes the real result, so a constructor or
-			// getter returns 2: the flag and then the value.
 			pushValue(l,true);
 			pushValue(l,o);
 			return 2;
@@ -33,8 +19,6 @@ public class Lua_J8Params : SLua.LuaObject {
 	[UnityEngine.Scripting.Preserve]
 	static public int get_productId(IntPtr l) {
 		try {
-			// checkSelf reads the instance from stack slot 1, so a call made without the object
-			// (for example with "." instead of ":" in Lua) fails there and ends in the catch.
 			J8Params self=(J8Params)checkSelf(l);
 			pushValue(l,true);
 			pushValue(l,self.productId);
@@ -50,13 +34,9 @@ public class Lua_J8Params : SLua.LuaObject {
 		try {
 			J8Params self=(J8Params)checkSelf(l);
 			string v;
-			// The new value is read from stack slot 2; a missing or mistyped argument fails in
-			// checkType, before the field is touched, so the field is never partly written.
 			checkType(l,2,out v);
 			self.productId=v;
 			pushValue(l,true);
-			// Setters push only the status flag and return 1, because a setter has no value to
-			// hand back.
 			return 1;
 		}
 		catch(Exception e) {
@@ -138,8 +118,6 @@ public class Lua_J8Params : SLua.LuaObject {
 		try {
 			J8Params self=(J8Params)checkSelf(l);
 			int v;
-			// price is an int, so a fractional Lua number passed here is not kept as a fraction in
-			// this field.
 			checkType(l,2,out v);
 			self.price=v;
 			pushValue(l,true);
@@ -168,7 +146,6 @@ public class Lua_J8Params : SLua.LuaObject {
 		try {
 			J8Params self=(J8Params)checkSelf(l);
 			int v;
-			// ratio is an int as well; whatever rate it holds cannot carry a fractional part.
 			checkType(l,2,out v);
 			self.ratio=v;
 			pushValue(l,true);
@@ -392,8 +369,6 @@ public class Lua_J8Params : SLua.LuaObject {
 	static public int set_vip(IntPtr l) {
 		try {
 			J8Params self=(J8Params)checkSelf(l);
-			// vip is read as a string, unlike roleLevel, so scripts must pass text here, not a
-			// number.
 			string v;
 			checkType(l,2,out v);
 			self.vip=v;
@@ -450,8 +425,6 @@ public class Lua_J8Params : SLua.LuaObject {
 	static public int set_balance(IntPtr l) {
 		try {
 			J8Params self=(J8Params)checkSelf(l);
-			// balance is the only long member; it takes values beyond the int range, while price,
-			// ratio, getNum, coinNum and roleLevel are all limited to int.
 			long v;
 			checkType(l,2,out v);
 			self.balance=v;
@@ -518,17 +491,9 @@ public class Lua_J8Params : SLua.LuaObject {
 			return error(l,e);
 		}
 	}
-	/// <summary>
-	/// Builds the Lua type table: every field is registered as a named getter and setter pair, and
-	/// the name given to Lua is the string argument, not the C# method name.
-	/// </summary>
 	[UnityEngine.Scripting.Preserve]
 	static public void reg(IntPtr l) {
-		// The type table must be opened before members are added and closed by createTypeMetatable
-		// afterwards; adding a member outside that pair would not attach it to J8Params.
 		getTypeTable(l,"J8Params");
-		// The trailing true marks each member as an instance member, which is why the getters and
-		// setters read the object through checkSelf.
 		addMember(l,"productId",get_productId,set_productId,true);
 		addMember(l,"productName",get_productName,set_productName,true);
 		addMember(l,"productDesc",get_productDesc,set_productDesc,true);
@@ -546,8 +511,6 @@ public class Lua_J8Params : SLua.LuaObject {
 		addMember(l,"balance",get_balance,set_balance,true);
 		addMember(l,"orderID",get_orderID,set_orderID,true);
 		addMember(l,"extension",get_extension,set_extension,true);
-		// Registering the constructor here is what lets Lua create a J8Params; adding a field
-		// means writing its getter and setter above and one more addMember line before this call.
 		createTypeMetatable(l,constructor, typeof(J8Params));
 	}
 }

@@ -1,7 +1,3 @@
-/// <summary>
-/// Lua bindings for the Android implementation; its methods are reached from Lua as
-/// J8SDKInterfaceAndroid.
-/// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject 
 { 
@@ -11,8 +7,6 @@ public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject
     {
         try
         {
-            // Creates a new object that bypasses the Instance singleton; callbacks and state on it
-            // are separate from the shared instance.
             J8SDKInterfaceAndroid o = new J8SDKInterfaceAndroid();
             pushValue(l, true);
             pushValue(l, (object)o);
@@ -30,13 +24,10 @@ public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject
     {
         try
         {
-            // The cast throws if the receiver is not an Android instance, for example the default
-            // instance; the catch turns that into a Lua error.
             J8SDKInterfaceAndroid self = (J8SDKInterfaceAndroid)checkSelf(l);
             var ret = self.GetPlatformID();
             pushValue(l, true);
             pushValue(l, ret);
-            // Success flag plus the platform ID.
             return 2;
         }
         catch (System.Exception e)
@@ -179,7 +170,6 @@ public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject
         {
             J8SDKInterfaceAndroid self = (J8SDKInterfaceAndroid)checkSelf(l);
             J8Params payData;
-            // Slot 2 must be a J8Params; a wrong type raises a Lua error before Pay is called.
             checkType<J8Params>(l, 2, out payData);
             self.Pay(payData);
             pushValue(l, true);
@@ -199,7 +189,6 @@ public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject
         {
             J8SDKInterfaceAndroid self = (J8SDKInterfaceAndroid)checkSelf(l);
             self.QuitApplication();
-            // Only the success flag is returned; QuitApplication reports nothing back to Lua.
             pushValue(l, true);
             return 1;
         }
@@ -242,8 +231,6 @@ public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject
         addMember(l, Pay);
         addMember(l, QuitApplication);
         addMember(l, GetSDKPlatformType);
-        // The parent type is given so Lua method lookup falls back to the J8SDKInterface table;
-        // the constructor makes the type callable from Lua.
         createTypeMetatable(l, constructor, typeof(J8SDKInterfaceAndroid), typeof(J8SDKInterface));
     }
 } 

@@ -1,6 +1,3 @@
-/// <summary>
-/// Lua bindings for the default non-Android implementation, exposed as J8SDKInterfaceDefault.
-/// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_J8SDKInterfaceDefault : SLua.LuaObject 
 { 
@@ -10,7 +7,6 @@ public class Lua_J8SDKInterfaceDefault : SLua.LuaObject
     {
         try
         {
-            // A Lua-side new gives a separate instance, not J8SDKInterfaceDefault.Instance.
             J8SDKInterfaceDefault o = new J8SDKInterfaceDefault();
             pushValue(l, true);
             pushValue(l, (object)o);
@@ -28,12 +24,10 @@ public class Lua_J8SDKInterfaceDefault : SLua.LuaObject
     {
         try
         {
-            // Fails with a Lua error if the receiver is not a J8SDKInterfaceDefault.
             J8SDKInterfaceDefault self = (J8SDKInterfaceDefault)checkSelf(l);
             var ret = self.GetPlatformID();
             pushValue(l, true);
             pushValue(l, ret);
-            // Success flag plus the platform ID.
             return 2;
         }
         catch (System.Exception e)
@@ -119,8 +113,6 @@ public class Lua_J8SDKInterfaceDefault : SLua.LuaObject
         {
             J8SDKInterfaceDefault self = (J8SDKInterfaceDefault)checkSelf(l);
             J8ExtraGameData roleData;
-            // Slot 2 must be a J8ExtraGameData; CreateRole itself does nothing here, but the type
-            // check still runs.
             checkType<J8ExtraGameData>(l, 2, out roleData);
             self.CreateRole(roleData);
             pushValue(l, true);
@@ -178,8 +170,6 @@ public class Lua_J8SDKInterfaceDefault : SLua.LuaObject
         {
             J8SDKInterfaceDefault self = (J8SDKInterfaceDefault)checkSelf(l);
             J8Params payData;
-            // Argument type is checked even though Pay is a no-op, so a malformed call still
-            // errors on every platform.
             checkType<J8Params>(l, 2, out payData);
             self.Pay(payData);
             pushValue(l, true);
@@ -241,8 +231,6 @@ public class Lua_J8SDKInterfaceDefault : SLua.LuaObject
         addMember(l, Pay);
         addMember(l, QuitApplication);
         addMember(l, GetSDKPlatformType);
-        // Inherits from J8SDKInterface in Lua as well, so members registered on the base are
-        // visible through this type.
         createTypeMetatable(l, constructor, typeof(J8SDKInterfaceDefault), typeof(J8SDKInterface));
     }
 } 

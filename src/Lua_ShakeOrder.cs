@@ -2,25 +2,14 @@
 using System;
 using SLua;
 using UnityEngine.Scripting;
-/// <summary>
-/// Binding that exposes ShakeOrder to Lua. Every wrapper pushes true as a success flag ahead of any
-/// result, so a getter returns 2 values and a setter 1; error(l,e) turns a thrown exception into
-/// the failure path instead of letting it cross into native code.
-/// </summary>
 [Preserve]
 public class Lua_ShakeOrder : LuaObject {
 	public Lua_ShakeOrder() {}
-	/// <summary>
-	/// Preserve keeps these entry points from being stripped, since they are reached only through
-	/// reg and never by direct C# calls.
-	/// </summary>
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int constructor(IntPtr l) {
 		try {
 			ShakeOrder o=new ShakeOrder();
-			// The flag must be pushed before the object, because the count of 2 returned below
-			// tells Lua to read both values.
 			pushValue(l,true);
 			pushValue(l,o);
 			return 2;
@@ -33,8 +22,6 @@ public class Lua_ShakeOrder : LuaObject {
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static public int reset(IntPtr l) {
 		try {
-			// checkSelf throws when index 1 is not a ShakeOrder, which sends control to the catch
-			// block.
 			ShakeOrder self=(ShakeOrder)checkSelf(l);
 			self.reset();
 			pushValue(l,true);
@@ -63,8 +50,6 @@ public class Lua_ShakeOrder : LuaObject {
 		try {
 			ShakeOrder self=(ShakeOrder)checkSelf(l);
 			bool v;
-			// Setters read the new value from stack index 2, just after self, and checkType throws
-			// on a type mismatch, leaving the field unchanged.
 			checkType(l,2,out v);
 			self.isShake=v;
 			pushValue(l,true);
@@ -92,8 +77,6 @@ public class Lua_ShakeOrder : LuaObject {
 	static public int set_shakeTimes(IntPtr l) {
 		try {
 			ShakeOrder self=(ShakeOrder)checkSelf(l);
-			// shakeTimes and the per-axis strengths are floats, while the repeat counts, lives and
-			// directions are ints, so each setter checks for the matching type.
 			float v;
 			checkType(l,2,out v);
 			self.shakeTimes=v;
@@ -150,8 +133,6 @@ public class Lua_ShakeOrder : LuaObject {
 	static public int set_shakeXTimes(IntPtr l) {
 		try {
 			ShakeOrder self=(ShakeOrder)checkSelf(l);
-			// Reading an int here means a Lua number that is not a whole value may fail the check
-			// instead of being truncated.
 			int v;
 			checkType(l,2,out v);
 			self.shakeXTimes=v;
@@ -473,10 +454,7 @@ public class Lua_ShakeOrder : LuaObject {
 	[Preserve]
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"ShakeOrder");
-		// reset is added as a method, not a property, so Lua calls it as obj:reset().
 		addMember(l,reset);
-		// Each property names the Lua key and pairs a getter with a setter; the true flag marks it
-		// as an instance member, not a static one.
 		addMember(l,"isShake",get_isShake,set_isShake,true);
 		addMember(l,"shakeTimes",get_shakeTimes,set_shakeTimes,true);
 		addMember(l,"shakeX",get_shakeX,set_shakeX,true);
@@ -492,8 +470,6 @@ public class Lua_ShakeOrder : LuaObject {
 		addMember(l,"directionY",get_directionY,set_directionY,true);
 		addMember(l,"directionZ",get_directionZ,set_directionZ,true);
 		addMember(l,"delay",get_delay,set_delay,true);
-		// Closes the type table and attaches constructor, so ShakeOrder() in Lua creates a new
-		// instance.
 		createTypeMetatable(l,constructor, typeof(ShakeOrder));
 	}
 }

@@ -1,7 +1,3 @@
-/// <summary>
-/// Binding that lets Lua scripts drive UILoadProgress. Every wrapper pushes true first as a success
-/// flag, then any result, and the return value counts the pushed values.
-/// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_UILoadProgress : SLua.LuaObject
 {
@@ -15,8 +11,6 @@ public class Lua_UILoadProgress : SLua.LuaObject
     {
         try
         {
-            // Argument 1 is the instance. A bad self or a non-number at index 2 throws and ends up
-            // in error below.
             UILoadProgress self = (UILoadProgress)checkSelf(l);
             float a1;
             checkType(l, 2, out a1);
@@ -26,8 +20,6 @@ public class Lua_UILoadProgress : SLua.LuaObject
         }
         catch (System.Exception e)
         {
-            // A thrown exception is turned into a Lua error here instead of crossing the native
-            // callback boundary.
             return error(l, e);
         }
     }
@@ -75,8 +67,6 @@ public class Lua_UILoadProgress : SLua.LuaObject
         try
         {
             pushValue(l, true);
-            // INTERVAL is read from the type, not an instance, so no self is checked and a change
-            // is seen by every UILoadProgress.
             pushValue(l, UILoadProgress.INTERVAL);
             return 2;
         }
@@ -92,7 +82,6 @@ public class Lua_UILoadProgress : SLua.LuaObject
     {
         try
         {
-            // The new value is at stack index 2, because index 1 holds the type table.
             float v;
             checkType(l, 2, out v);
             UILoadProgress.INTERVAL = v;
@@ -148,12 +137,8 @@ public class Lua_UILoadProgress : SLua.LuaObject
         addMember(l, updateProgress);
         addMember(l, SetInterval);
         addMember(l, ResetInterval);
-        // false marks INTERVAL as a static member of the type table, while true on IsActive binds
-        // it to instances.
         addMember(l, "INTERVAL", get_INTERVAL, set_INTERVAL, false);
         addMember(l, "IsActive", get_IsActive, set_IsActive, true);
-        // Registering MonoBehaviour as the parent lets scripts reach inherited members through
-        // this type's metatable.
         createTypeMetatable(l, null, typeof(UILoadProgress), typeof(UnityEngine.MonoBehaviour));
     }
 }

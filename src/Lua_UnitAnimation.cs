@@ -2,21 +2,11 @@ using UnityEngine;
 using UnityEngine.Scripting;
 using SLua;
 using System.Collections.Generic;
-/// <summary>
-/// Binding that exposes UnitAnimation to Lua. Every callback returns a count of values pushed: a
-/// leading true marks success, followed by any result, and a caught exception goes through error()
-/// instead, so no C# exception crosses into the Lua runtime.
-/// </summary>
 [Preserve]
 public class Lua_UnitAnimation : LuaObject
 {
     public Lua_UnitAnimation() {}
 
-    /// <summary>
-    /// Constructor arguments start at stack index 2 because index 1 holds the type table the call
-    /// was made on. Lua supplies (name string, float, uint) in that order, matching
-    /// UnitAnimation(a1, a2, a3).
-    /// </summary>
     [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
     [Preserve]
     static public int constructor(System.IntPtr l)
@@ -30,12 +20,9 @@ public class Lua_UnitAnimation : LuaObject
             checkType(l, 3, out a2);
             System.UInt32 a3;
             checkType(l, 4, out a3);
-            // A single constructor overload is bound, so any other argument shape fails in
-            // checkType and reaches the catch block rather than choosing another overload.
             o=new UnitAnimation(a1,a2,a3);
             pushValue(l,true);
             pushValue(l,o);
-            // Two values are returned: the success flag and the new instance.
             return 2;
         }
         catch(System.Exception e)
@@ -49,9 +36,6 @@ public class Lua_UnitAnimation : LuaObject
     {
         try
         {
-            // checkSelf reads stack index 1, so Lua must call this with colon syntax
-            // (obj:setClipLength(x)); otherwise the argument lands in the self slot and the cast
-            // or check fails.
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             System.Single a1;
             checkType(l,2,out a1);
@@ -71,8 +55,6 @@ public class Lua_UnitAnimation : LuaObject
         try
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
-            // setLoopTime takes no arguments here; the loop count is written through the loopTime
-            // property instead.
             self.setLoopTime();
             pushValue(l,true);
             return 1;
@@ -91,8 +73,6 @@ public class Lua_UnitAnimation : LuaObject
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             string a1;
             checkType(l,2,out a1);
-            // The return value is pushed unchanged, so a missing event reaches Lua as whatever
-            // getClipEvent returns for it, with the success flag still true.
             var ret=self.getClipEvent(a1);
             pushValue(l,true);
             pushValue(l,ret);
@@ -103,10 +83,6 @@ public class Lua_UnitAnimation : LuaObject
             return error(l,e);
         }
     }
-    /// <summary>
-    /// ClearClipEvent and clearClipEvent are separate C# methods that differ only in case. Lua keys
-    /// are case-sensitive, so both are registered and each calls its own method.
-    /// </summary>
     [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
     [Preserve]
     static public int ClearClipEvent(System.IntPtr l)
@@ -129,9 +105,6 @@ public class Lua_UnitAnimation : LuaObject
     {
         try
         {
-            // Arguments are read from indices 2 through 5 as (string, string, float, string),
-            // matching addClipEvent's parameter order. Swapping the two leading strings in Lua
-            // would not be caught, because both have the same type.
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             string a1;
             checkType(l,2,out a1);
@@ -159,8 +132,6 @@ public class Lua_UnitAnimation : LuaObject
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             string a1;
             checkType(l,2,out a1);
-            // Events are identified by a string key; the success flag is pushed whether or not an
-            // event matched.
             self.removeClipEvent(a1);
             pushValue(l,true);
             return 1;
@@ -192,8 +163,6 @@ public class Lua_UnitAnimation : LuaObject
     {
         try
         {
-            // update takes no time argument, so whatever time step it uses comes from the C# side
-            // and not from the script.
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             self.update();
             pushValue(l,true);
@@ -220,10 +189,6 @@ public class Lua_UnitAnimation : LuaObject
             return error(l,e);
         }
     }
-    /// <summary>
-    /// The lowercase crossMode and the uppercase CrossMode are separate members and are bound as
-    /// two distinct Lua fields.
-    /// </summary>
     [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
     [Preserve]
     static public int get_crossMode(System.IntPtr l)
@@ -334,8 +299,6 @@ public class Lua_UnitAnimation : LuaObject
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             pushValue(l,true);
-            // WrapMode goes to Lua as its integer value, so scripts compare against numbers and
-            // not names.
             pushEnum(l,(int)self.wrapMode);
             return 2;
         }
@@ -352,8 +315,6 @@ public class Lua_UnitAnimation : LuaObject
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             WrapMode v;
-            // checkEnum converts the Lua number back to WrapMode. The set of values it accepts
-            // depends on checkEnum, and this code does no range check of its own.
             checkEnum(l,2,out v);
             self.wrapMode=v;
             pushValue(l,true);
@@ -455,8 +416,6 @@ public class Lua_UnitAnimation : LuaObject
         try
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
-            // loopTime is read as an int even though the constructor's third argument is a uint,
-            // so negative values from Lua reach this field unchecked.
             int v;
             checkType(l,2,out v);
             self.loopTime=v;
@@ -491,8 +450,6 @@ public class Lua_UnitAnimation : LuaObject
         try
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
-            // m_uid is a uint, and conversion of negative or fractional Lua numbers is left to
-            // checkType.
             uint v;
             checkType(l,2,out v);
             self.m_uid=v;
@@ -512,8 +469,6 @@ public class Lua_UnitAnimation : LuaObject
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
             pushValue(l,true);
-            // The list is pushed as an object, not copied into a Lua table, so changes a script
-            // makes through it affect the same list UnitAnimation holds.
             pushValue(l,self.m_lstClipEvent);
             return 2;
         }
@@ -529,8 +484,6 @@ public class Lua_UnitAnimation : LuaObject
         try
         {
             UnitAnimation self=(UnitAnimation)checkSelf(l);
-            // Assigning replaces the whole list reference; any reference a script fetched earlier
-            // through get_m_lstClipEvent still points to the old list.
             List<CClipEvent> v;
             checkType(l,2,out v);
             self.m_lstClipEvent=v;
@@ -671,8 +624,6 @@ public class Lua_UnitAnimation : LuaObject
         addMember(l,clearClipEvent);
         addMember(l,update);
         addMember(l,reset);
-        // The final true registers these as instance members; each name string must match the
-        // field name scripts use.
         addMember(l,"crossMode",get_crossMode,set_crossMode,true);
         addMember(l,"m_fLength",get_m_fLength,set_m_fLength,true);
         addMember(l,"m_fTimePlay",get_m_fTimePlay,set_m_fTimePlay,true);
@@ -687,8 +638,6 @@ public class Lua_UnitAnimation : LuaObject
         addMember(l,"IsPlaying",get_IsPlaying,null,true);
         addMember(l,"IsOver",get_IsOver,null,true);
         addMember(l,"CrossMode",get_CrossMode,set_CrossMode,true);
-        // typeof(UnitAnimation) links the Lua metatable to the C# type, which is what lets
-        // checkSelf and pushValue recognise instances of it.
         createTypeMetatable(l,constructor, typeof(UnitAnimation));
     }
 }
