@@ -1,5 +1,5 @@
-// Stand-in for SLua's attributes, delegate and enums (SLua is not available here): the names the
-// game's classes and generated bindings use.
+// Stand-in for SLua's attributes, delegate, enums and LuaDLL (SLua is not available here): the names
+// the game's classes and generated bindings use.
 using System;
 
 namespace SLua
