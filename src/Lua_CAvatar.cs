@@ -10,64 +10,57 @@ public class Lua_CAvatar : LuaObject
 	[Preserve]
 	public static int InitAnimationMotion(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.InitAnimationMotion();
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int InitElementUpdate(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.InitElementUpdate();
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int InitCapsuleController(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.InitCapsuleController();
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int SetCapsuleController(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -75,39 +68,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out capsuleType);
 			cAvatar.SetCapsuleController(capsuleType);
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int UpdataCapsuleController(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.UpdataCapsuleController();
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int SetLayer(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -115,58 +104,52 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out layer);
 			cAvatar.SetLayer(layer);
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int initPoint(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.initPoint();
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int ClearWeaponTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			cAvatar.ClearWeaponTransform();
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int SetDie(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -178,20 +161,18 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 4, out flag2);
 			cAvatar.SetDie(flag, num, flag2);
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int ChangeColor(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -201,20 +182,18 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 3, out part);
 			cAvatar.ChangeColor(color, part);
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int ChangeBrightness(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -224,20 +203,18 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 3, out part);
 			cAvatar.ChangeBrightness(brightness, part);
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int GetBrightness(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -246,59 +223,53 @@ public class Lua_CAvatar : LuaObject
 			float brightness = cAvatar.GetBrightness(part);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, brightness);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int GetBoundHeight(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			float boundHeight = cAvatar.GetBoundHeight();
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, boundHeight);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_avatarElementUpdate(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.avatarElementUpdate);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_avatarElementUpdate(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -306,39 +277,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<CAvatarElementUpdate>(l, 2, out avatarElementUpdate);
 			cAvatar.avatarElementUpdate = avatarElementUpdate;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_avatarCapsule(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, (object)cAvatar.avatarCapsule);
-			result = 2;
+			LuaObject.pushValue(l, cAvatar.avatarCapsule);
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int set_avatarCapsule(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -346,39 +313,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<AvatarCapsule>(l, 2, out avatarCapsule);
 			cAvatar.avatarCapsule = avatarCapsule;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_moveMotion(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, (object)cAvatar.moveMotion);
-			result = 2;
+			LuaObject.pushValue(l, cAvatar.moveMotion);
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_moveMotion(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -386,39 +349,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<CMoveMotion>(l, 2, out moveMotion);
 			cAvatar.moveMotion = moveMotion;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_animationMotion(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, (object)cAvatar.animationMotion);
-			result = 2;
+			LuaObject.pushValue(l, cAvatar.animationMotion);
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int set_animationMotion(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -426,39 +385,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<CAnimationMotion>(l, 2, out animationMotion);
 			cAvatar.animationMotion = animationMotion;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_animation(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.animation);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_animation(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -466,39 +421,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<Animation>(l, 2, out animation);
 			cAvatar.animation = animation;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_mIsVisible(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.mIsVisible);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_mIsVisible(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -506,39 +457,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out mIsVisible);
 			cAvatar.mIsVisible = mIsVisible;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_avatar(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.avatar);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int set_avatar(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -546,39 +493,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<GameObject>(l, 2, out avatar);
 			cAvatar.avatar = avatar;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_m_transform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.m_transform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_m_transform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -586,39 +529,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<Transform>(l, 2, out transform);
 			cAvatar.m_transform = transform;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_mLayer(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.mLayer);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_mLayer(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -626,39 +565,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out mLayer);
 			cAvatar.mLayer = mLayer;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_uid(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.uid);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int set_uid(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -666,58 +601,52 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out uid);
 			cAvatar.uid = uid;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_mLayerInt(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.mLayerInt);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_avatarUid(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.avatarUid);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int set_avatarUid(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -725,39 +654,35 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out avatarUid);
 			cAvatar.avatarUid = avatarUid;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_avatarType(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.avatarType);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_avatarType(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -765,134 +690,120 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType(l, 2, out avatarType);
 			cAvatar.avatarType = avatarType;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_headTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.headTransform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_hookTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.hookTransform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_leftTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.leftTransform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_rightTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.rightTransform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int get_leftWeaponTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.leftWeaponTransform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int get_rightWeaponTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, cAvatar.rightWeaponTransform);
-			result = 2;
+			return 2;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	[Preserve]
 	public static int set_rightWeaponTransform(IntPtr l)
 	{
-		int result;
 		try
 		{
 			CAvatar cAvatar = (CAvatar)LuaObject.checkSelf(l);
@@ -900,13 +811,12 @@ public class Lua_CAvatar : LuaObject
 			LuaObject.checkType<Transform>(l, 2, out transform);
 			cAvatar.rightWeaponTransform = transform;
 			LuaObject.pushValue(l, true);
-			result = 1;
+			return 1;
 		}
 		catch (Exception exception)
 		{
-			result = LuaObject.error(l, exception);
+			return LuaObject.error(l, exception);
 		}
-		return result;
 	}
 
 	[Preserve]

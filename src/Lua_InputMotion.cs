@@ -192,7 +192,7 @@ public class Lua_InputMotion : LuaObject
 		try {
 			System.Single v;
 			checkType(l,2,out v);
-			InputMotion.deadZoom=(System.Single)v;
+			InputMotion.deadZoom=v;
 			pushValue(l,true);
 			return 1;
 		}
@@ -248,7 +248,7 @@ public class Lua_InputMotion : LuaObject
 		try {
 			System.Single v;
 			checkType(l,2,out v);
-			InputMotion.touchDeltaZoom=(System.Single)v;
+			InputMotion.touchDeltaZoom=v;
 			pushValue(l,true);
 			return 1;
 		}

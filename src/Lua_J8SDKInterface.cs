@@ -206,7 +206,7 @@ public class Lua_J8SDKInterface : SLua.LuaObject
         try
         {
             pushValue(l, true);
-            pushValue(l, (object)J8SDKInterface.Instance);
+            pushValue(l, J8SDKInterface.Instance);
             return 2;
         }
         catch (System.Exception e)

@@ -9,7 +9,7 @@ public class Lua_J8SDKInterfaceAndroid : SLua.LuaObject
         {
             J8SDKInterfaceAndroid o = new J8SDKInterfaceAndroid();
             pushValue(l, true);
-            pushValue(l, (object)o);
+            pushValue(l, o);
             return 2;
         }
         catch (System.Exception e)

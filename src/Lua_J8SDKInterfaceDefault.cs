@@ -9,7 +9,7 @@ public class Lua_J8SDKInterfaceDefault : SLua.LuaObject
         {
             J8SDKInterfaceDefault o = new J8SDKInterfaceDefault();
             pushValue(l, true);
-            pushValue(l, (object)o);
+            pushValue(l, o);
             return 2;
         }
         catch (System.Exception e)
