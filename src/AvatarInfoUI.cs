@@ -214,7 +214,7 @@ public class AvatarInfoUI :MonoBehaviour {
     }
 
     private GameObject GetCloneHeadUI(uint pUid) {
-        GameObject tGo = GameObject.Instantiate(m_cloneGo) as GameObject;
+        GameObject tGo = GameObject.Instantiate(m_cloneGo);
         tGo.transform.parent = GetPanel().transform;
         tGo.transform.localScale = Vector3.one;
         return tGo;

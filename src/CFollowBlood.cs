@@ -226,7 +226,7 @@ public class CFollowBlood : MonoBehaviour
 		}
 		else
 		{
-			GameObject go = Instantiate(mFollowClone) as GameObject;
+			GameObject go = Instantiate(mFollowClone);
 			go.transform.parent = followContainer;
 			ent = new Entry ();
 			ent.transform = go.transform;

@@ -19,7 +19,7 @@ public class CLinkEvent : MonoBehaviour {
             string url = lbl.GetUrlAtPosition(UICamera.lastWorldPosition);
             if (!string.IsNullOrEmpty(url))
             {
-                (CMonUIManager.getInstance() as CMonUIManager).sendEvent(textLinkEvent, gameObject, url, gameObject.name);
+                CMonUIManager.getInstance().sendEvent(textLinkEvent, gameObject, url, gameObject.name);
             }
         }
     }

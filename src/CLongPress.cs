@@ -22,7 +22,7 @@ public class CLongPress : MonoBehaviour
         {
             if (!string.IsNullOrEmpty(EventID))
             {
-                (CMonUIManager.getInstance() as CMonUIManager).sendEvent(EventID, gameObject, "ING", gameObject.name);
+                CMonUIManager.getInstance().sendEvent(EventID, gameObject, "ING", gameObject.name);
             }
             m_bPress = false;
         }
@@ -38,14 +38,14 @@ public class CLongPress : MonoBehaviour
             _lastPress = Time.realtimeSinceStartup;
             if (!string.IsNullOrEmpty(EventID))
             {
-                (CMonUIManager.getInstance() as CMonUIManager).sendEvent(EventID, gameObject, "START", gameObject.name);
+                CMonUIManager.getInstance().sendEvent(EventID, gameObject, "START", gameObject.name);
             }
         }
         else
         {
             if (!string.IsNullOrEmpty(EventID))
             {
-                (CMonUIManager.getInstance() as CMonUIManager).sendEvent(EventID, gameObject, "END", gameObject.name);
+                CMonUIManager.getInstance().sendEvent(EventID, gameObject, "END", gameObject.name);
             }
         }
     }

@@ -113,7 +113,7 @@ public class CMeshRenderAnimation : MonoBehaviour
             for (int j = 0; j < meshSegment + 1; j++) {
                 // UVs span 0..1 in the same order as the vertices, so vertex index k and UV index
                 // k always describe the same corner.
-                res[cur] = new Vector2((float)j / (float)meshSegment, (float)i / (float)meshSegment);
+                res[cur] = new Vector2((float)j / meshSegment, (float)i / meshSegment);
 
                 cur++;
             }

@@ -132,7 +132,7 @@ public class CMeshRenderSlider : MonoBehaviour
         {
             for (int j = 0; j < meshSegment + 1; j++)
             {
-                res[cur] = new Vector2((float)j / (float)meshSegment, (float)i / (float)meshSegment);
+                res[cur] = new Vector2((float)j / meshSegment, (float)i / meshSegment);
 
                 cur++;
             }

@@ -77,7 +77,7 @@ public class CMonGrid : MonoBehaviour
             }
             // A fresh template copy is created on every call and destroyed once the items are made.
             // Its "_1" suffix is what item names are derived from.
-            m_goFirst = GameObject.Instantiate(itemPrefab) as GameObject;
+            m_goFirst = GameObject.Instantiate(itemPrefab);
             m_goFirst.name = m_goFirst.name + "_1";
 
             lock (m_lstItems)
@@ -90,7 +90,7 @@ public class CMonGrid : MonoBehaviour
                 }
                 else
                 {
-                    go = GameObject.Instantiate(m_goFirst) as GameObject;
+                    go = GameObject.Instantiate(m_goFirst);
                 }
 
                 if (go != null)
@@ -107,7 +107,7 @@ public class CMonGrid : MonoBehaviour
 
                     for (int i = 1; i < count; ++i)
                     {
-                        GameObject goNew = GameObject.Instantiate(go) as GameObject;
+                        GameObject goNew = GameObject.Instantiate(go);
                         goNew.name = m_goFirst.name.Replace("_1", "_" + (m_lstItems.Count + 1));
                         btn = goNew.GetComponent<UIButton>();
                         btn.btnKey = goNew.name;
