@@ -74,17 +74,17 @@ public class CLoopScrollView : MonoBehaviour
 			this.firstItem = itemFromLoop;
 			this.itemsList.Add(itemFromLoop);
 		}
-		bool flag = true;
+		bool noneVisible = true;
 		for (int i = 0; i < this.itemsList.Count; i++)
 		{
 			if (this.itemsList[i].widget.isVisible)
 			{
-				flag = false;
+				noneVisible = false;
 			}
         }
         // If no item is visible the window has scrolled away entirely, so it is left alone rather
         // than rebuilt.
-        if(flag == true)
+        if(noneVisible == true)
         {
             return;
         }
@@ -94,12 +94,12 @@ public class CLoopScrollView : MonoBehaviour
 		{
             if (this.firstItem.dataIndex > 1)
 			{
-				CLoopItemObject itemFromLoop2 = this.GetItemFromLoop();
-				this.AddToFront(this.firstItem, itemFromLoop2, this.firstItem.dataIndex - 1);
-				itemFromLoop2.nextObj = this.itemsList[0];
-				this.itemsList[0].preObj = itemFromLoop2;
-				this.itemsList.Insert(0, itemFromLoop2);
-				this.firstItem = itemFromLoop2;
+				CLoopItemObject newItem = this.GetItemFromLoop();
+				this.AddToFront(this.firstItem, newItem, this.firstItem.dataIndex - 1);
+				newItem.nextObj = this.itemsList[0];
+				this.itemsList[0].preObj = newItem;
+				this.itemsList.Insert(0, newItem);
+				this.firstItem = newItem;
 			}
             else if (this.firstItem.dataIndex == 1 && this.itemsList.Count == 1)
             {
@@ -107,18 +107,18 @@ public class CLoopScrollView : MonoBehaviour
                 {
                     if(i <= maxCount)
                     {
-                        CLoopItemObject itemFromLoop2 = this.GetItemFromLoop();
-                        this.itemsList[this.itemsList.Count - 1].nextObj = itemFromLoop2;
-                        itemFromLoop2.preObj = this.itemsList[this.itemsList.Count - 1];
-                        this.AddToBack(this.itemsList[this.itemsList.Count - 1], itemFromLoop2, i);
-                        this.itemsList.Add(itemFromLoop2);
+                        CLoopItemObject newItem = this.GetItemFromLoop();
+                        this.itemsList[this.itemsList.Count - 1].nextObj = newItem;
+                        newItem.preObj = this.itemsList[this.itemsList.Count - 1];
+                        this.AddToBack(this.itemsList[this.itemsList.Count - 1], newItem, i);
+                        this.itemsList.Add(newItem);
                     }
                     
                 }
             }
 			// Trims from the back so the list never exceeds maxRowNum after a prepend.
-			int num = this.itemsList.Count - this.maxRowNum;
-			for (int i = 1; i <= num; i++)
+			int excess = this.itemsList.Count - this.maxRowNum;
+			for (int i = 1; i <= excess; i++)
 			{
                 if(i <= maxCount)
                 {
@@ -142,17 +142,17 @@ public class CLoopScrollView : MonoBehaviour
 				this.firstItem = this.itemsList[0];
 			}
 			// Refills the back up to maxRowNum without passing maxCount.
-			int num2 = this.maxRowNum - this.itemsList.Count;
-			for (int i = 1; i <= num2; i++)
+			int missing = this.maxRowNum - this.itemsList.Count;
+			for (int i = 1; i <= missing; i++)
 			{
-				CLoopItemObject cLoopItemObject = this.itemsList[this.itemsList.Count - 1];
-				if (cLoopItemObject.dataIndex + 1 <= this.maxCount)
+				CLoopItemObject lastItem = this.itemsList[this.itemsList.Count - 1];
+				if (lastItem.dataIndex + 1 <= this.maxCount)
 				{
-					CLoopItemObject itemFromLoop3 = this.GetItemFromLoop();
-					cLoopItemObject.nextObj = itemFromLoop3;
-					itemFromLoop3.preObj = cLoopItemObject;
-					this.AddToBack(cLoopItemObject, itemFromLoop3, cLoopItemObject.dataIndex + 1);
-					this.itemsList.Add(itemFromLoop3);
+					CLoopItemObject newItem = this.GetItemFromLoop();
+					lastItem.nextObj = newItem;
+					newItem.preObj = lastItem;
+					this.AddToBack(lastItem, newItem, lastItem.dataIndex + 1);
+					this.itemsList.Add(newItem);
 				}
 			}
 		}
@@ -194,13 +194,13 @@ public class CLoopScrollView : MonoBehaviour
     }
 	private CLoopItemObject CreateItem()
 	{
-		GameObject gameObject = NGUITools.AddChild(this.itemParent, this.itemPrefab);
-		UIWidget component = gameObject.GetComponent<UIWidget>();
-		CLoopItemObject cLoopItemObject = new CLoopItemObject();
-		cLoopItemObject.widget = component;
-		gameObject.SetActive(true);
-		cLoopItemObject.widget.transform.localScale = Vector3.one;
-		return cLoopItemObject;
+		GameObject go = NGUITools.AddChild(this.itemParent, this.itemPrefab);
+		UIWidget widget = go.GetComponent<UIWidget>();
+		CLoopItemObject item = new CLoopItemObject();
+		item.widget = widget;
+		go.SetActive(true);
+		item.widget.transform.localScale = Vector3.one;
+		return item;
 	}
 	private void InitItem(CLoopItemObject item, int dataIndex)
 	{
@@ -227,21 +227,21 @@ public class CLoopScrollView : MonoBehaviour
 		{
             // A front item sits one height above the prior item in local space, or below it for
             // Down_to_Up.
-            float _offset = this.height;
+            float offset = this.height;
 			if (this.arrangeDirection == CLoopScrollView.ArrangeDirection.Down_to_Up)
 			{
-				_offset *= -1f;
+				offset *= -1f;
 			}
-			newItem.widget.transform.localPosition = priorItem.widget.cachedTransform.localPosition + new Vector3(0f, _offset, 0f);
+			newItem.widget.transform.localPosition = priorItem.widget.cachedTransform.localPosition + new Vector3(0f, offset, 0f);
 		}
 		else
 		{
-			float _offset = this.width;
+			float offset = this.width;
 			if (this.arrangeDirection == CLoopScrollView.ArrangeDirection.Right_to_Left)
 			{
-				_offset *= -1f;
+				offset *= -1f;
 			}
-			newItem.widget.transform.localPosition = priorItem.widget.cachedTransform.localPosition - new Vector3(_offset, 0f, 0f);
+			newItem.widget.transform.localPosition = priorItem.widget.cachedTransform.localPosition - new Vector3(offset, 0f, 0f);
 		}
 	}
 	private void AddToBack(CLoopItemObject backItem, CLoopItemObject newItem, int newIndex)
@@ -253,44 +253,44 @@ public class CLoopScrollView : MonoBehaviour
 		this.InitItem(newItem, newIndex);
 		if (this.scrollView.movement == UIScrollView.Movement.Vertical)
 		{
-            float _offset = height;
+            float offset = height;
 			if (this.arrangeDirection == CLoopScrollView.ArrangeDirection.Down_to_Up)
 			{
-				_offset *= -1f;
+				offset *= -1f;
 			}
-            newItem.widget.transform.localPosition = backItem.widget.cachedTransform.localPosition - new Vector3(0f, _offset, 0f);
+            newItem.widget.transform.localPosition = backItem.widget.cachedTransform.localPosition - new Vector3(0f, offset, 0f);
 		}
 		else
 		{
-			float _offset = this.width;
+			float offset = this.width;
 			if (this.arrangeDirection == CLoopScrollView.ArrangeDirection.Right_to_Left)
 			{
-				_offset *= -1f;
+				offset *= -1f;
 			}
-			newItem.widget.transform.localPosition = backItem.widget.cachedTransform.localPosition + new Vector3(_offset, 0f, 0f);
+			newItem.widget.transform.localPosition = backItem.widget.cachedTransform.localPosition + new Vector3(offset, 0f, 0f);
 		}
 	}
 	private CLoopItemObject GetItemFromLoop()
 	{
-		CLoopItemObject cLoopItemObject;
+		CLoopItemObject item;
 		if (this.itemLoop.Count > 0)
 		{
-			cLoopItemObject = this.itemLoop.Dequeue();
+			item = this.itemLoop.Dequeue();
 		}
 		else
 		{
-			cLoopItemObject = this.CreateItem();
+			item = this.CreateItem();
 		}
 		// Pooled items sit under poolParent, so they are reparented before reuse.
-		cLoopItemObject.widget.transform.parent = this.itemParent.transform;
-		cLoopItemObject.widget.transform.localScale = Vector3.one;
-		UIDragScrollView component = cLoopItemObject.widget.GetComponent<UIDragScrollView>();
-		if (component.scrollView == null)
+		item.widget.transform.parent = this.itemParent.transform;
+		item.widget.transform.localScale = Vector3.one;
+		UIDragScrollView dragScrollView = item.widget.GetComponent<UIDragScrollView>();
+		if (dragScrollView.scrollView == null)
 		{
-			component.scrollView = this.scrollView;
+			dragScrollView.scrollView = this.scrollView;
 		}
-		cLoopItemObject.widget.gameObject.SetActive(true);
-		return cLoopItemObject;
+		item.widget.gameObject.SetActive(true);
+		return item;
 	}
 	private void PutItemToLoop(CLoopItemObject item)
 	{
@@ -303,7 +303,7 @@ public class CLoopScrollView : MonoBehaviour
 		}
 		item.dataIndex = -1;
 	}
-	public void Clear(bool pParent = true)
+	public void Clear(bool deactivate = true)
 	{
 		this.maxCount = 0;
 		if (this.itemsList != null && this.itemsList.Count > 0)
@@ -312,7 +312,7 @@ public class CLoopScrollView : MonoBehaviour
 			// taking element 0.
 			for (int i = 0; i < this.itemsList.Count; i--, i++)
 			{
-                if (pParent) this.itemsList[0].widget.gameObject.SetActive(false);
+                if (deactivate) this.itemsList[0].widget.gameObject.SetActive(false);
                 this.PutItemToLoop(this.itemsList[0]);
                 itemsList.RemoveAt(0);
 			}
