@@ -105,8 +105,8 @@ public class CMonUIManager : ICViewBase
         NGUITools.CreateUI(childTransform, false, go.layer);
         go.name = data.m_strViewName;
         // An empty parent name falls back to the main container.
-        string tagName = string.IsNullOrEmpty(data.m_strParentName) ? UIContainer.MAIN : data.m_strParentName;
-        GameObject goFather = getGameObject(tagName, null);
+        string parentName = string.IsNullOrEmpty(data.m_strParentName) ? UIContainer.MAIN : data.m_strParentName;
+        GameObject goFather = getGameObject(parentName, null);
         if (goFather != null)
         {
             childTransform.SetParent(goFather.transform, false);
@@ -150,13 +150,13 @@ public class CMonUIManager : ICViewBase
             go.SetActive(true);
             if (!string.IsNullOrEmpty(strEventID))
             {
-                TEventData optData = new TEventData();
-                optData.m_objTarget = go;
-                optData.m_strTargetKey = string.Empty;
-                optData.m_strViewName = strViewName;
+                TEventData eventData = new TEventData();
+                eventData.m_objTarget = go;
+                eventData.m_strTargetKey = string.Empty;
+                eventData.m_strViewName = strViewName;
                 // Unlike closeUI and destoryUI, showing routes the event through the script
                 // function "HandleEvent" rather than calling the event ID directly.
-                CLuaManager.getInstance().callFunction("HandleEvent", strEventID, optData);
+                CLuaManager.getInstance().callFunction("HandleEvent", strEventID, eventData);
             }
         }
     }
@@ -287,11 +287,11 @@ public class CMonUIManager : ICViewBase
             return;
         }
 
-        TEventData optData = new TEventData();
-        optData.m_objTarget = objTarget;
-        optData.m_strTargetKey = strTargetKey;
-        optData.m_strViewName = strViewName;
-        CLuaManager.getInstance().callLuaFunc(strEventID, optData);
+        TEventData eventData = new TEventData();
+        eventData.m_objTarget = objTarget;
+        eventData.m_strTargetKey = strTargetKey;
+        eventData.m_strViewName = strViewName;
+        CLuaManager.getInstance().callLuaFunc(strEventID, eventData);
     }
 
     /// <summary>
