@@ -26,14 +26,14 @@ class CLabelLine : MonoBehaviour
     {
         // Pad length is prefix + text length × spaceRadio + subfix; e.g. 5 characters with
         // defaults gives 10 spaces.
-        float strTail = (prefix + targetLbl.text.Length * spaceRadio + subfix);
-        if (isResetNow || mLastLength != strTail)
+        float spaceCount = (prefix + targetLbl.text.Length * spaceRadio + subfix);
+        if (isResetNow || mLastLength != spaceCount)
         {
             isResetNow = false;
-            mLastLength = strTail;
+            mLastLength = spaceCount;
             // The spaces are wrapped in NGUI's strike-through tags so the run draws as a line.
             string strSpace = "[s]";
-            for (int i = 0; i < strTail; i++)
+            for (int i = 0; i < spaceCount; i++)
             {
                 strSpace += " ";
             }

@@ -13,11 +13,11 @@ class CMonDragDropItem : UIDragDropItem
     {
         if(m_strEventID != string.Empty)
         {
-            string payload = surface == null ? string.Empty : surface.name;
-            List<string> list0 = new List<string>();
-            list0.Add(payload);
-            list0.Add(this.gameObject.name);
-            CLuaManager.getInstance().callLuaFunc(m_strEventID, list0);
+            string surfaceName = surface == null ? string.Empty : surface.name;
+            List<string> names = new List<string>();
+            names.Add(surfaceName);
+            names.Add(this.gameObject.name);
+            CLuaManager.getInstance().callLuaFunc(m_strEventID, names);
         }
         
         base.OnDragDropRelease(surface);

@@ -17,16 +17,16 @@ public class CSkillScroll : MonoBehaviour {
 
     private int skillActCount = 0;
     private float maxAngle = 0f;
-    private UISkillButtonSystem USKBS_mParent;
-    private Vector3 skIconVe;
+    private UISkillButtonSystem mSkillSystem;
+    private Vector3 mIconEuler;
 
     // Use this for initialization
     void Start()
     {
         mIsDrag = false;
         mParent = transform.parent;
-        USKBS_mParent = mParent.GetComponent<UISkillButtonSystem>();
-        skIconVe = Vector3.zero;
+        mSkillSystem = mParent.GetComponent<UISkillButtonSystem>();
+        mIconEuler = Vector3.zero;
         mLastParentAngles = mParent.localEulerAngles;
     }
 
@@ -79,10 +79,10 @@ public class CSkillScroll : MonoBehaviour {
         if (mLastParentAngles != mParent.localEulerAngles)
         {
             mLastParentAngles = mParent.localEulerAngles;
-            skIconVe.z = 0;
-            // skIconVe stays zero, so the icon's world rotation is reset whenever the wheel turns,
+            mIconEuler.z = 0;
+            // mIconEuler stays zero, so the icon's world rotation is reset whenever the wheel turns,
             // keeping it upright.
-            transform.rotation = Quaternion.Euler(skIconVe);
+            transform.rotation = Quaternion.Euler(mIconEuler);
         }
     }
 
@@ -93,7 +93,7 @@ public class CSkillScroll : MonoBehaviour {
     /// <returns></returns>
     private Vector3 clamAngle(Vector3 pAngle)
     {
-        skillActCount = USKBS_mParent.listActiveCount();
+        skillActCount = mSkillSystem.listActiveCount();
 
         // Fewer than five active skills lock the wheel at zero.
         if (skillActCount < 5)

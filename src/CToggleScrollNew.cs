@@ -68,18 +68,18 @@ public class CToggleScrollNew : MonoBehaviour {
 
         if (mToggle.value && mIsClick == false)
         {
-            bool isOver = false;
+            bool isOtherMoving = false;
             // A click is ignored while another tab is still animating, so two springs never fight
             // over the bar.
             for (int i = 0; i < mToggleScrollList.Count; ++i)
             {
                 if (mToggleScrollList[i].index != index && mToggleScrollList[i].mIsClick == true)
                 {
-                    isOver = true;
+                    isOtherMoving = true;
                 }
             }
 
-            if (isOver == false)
+            if (isOtherMoving == false)
             {
                 mIsClick = true;
             }

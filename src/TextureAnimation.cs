@@ -102,12 +102,12 @@ public class TextureAnimation : MonoBehaviour {
     /// <summary>
     /// LoadTextureFromFilePath
     /// </summary>
-    /// <param name="zCurframe">currentFrame</param>
-    private void DynamicLoadTexture(int zCurframe)
+    /// <param name="frame">currentFrame</param>
+    private void DynamicLoadTexture(int frame)
     {
         // Path is folder/prefix plus frame number, e.g. "fx/boom" + 3 gives "fx/boom3"; a missing
         // file gives a null texture.
-        this.TextureUI.mainTexture = Resources.Load(nameFolder + "/" + namePrefix + zCurframe, typeof(Texture2D)) as Texture2D;
+        this.TextureUI.mainTexture = Resources.Load(nameFolder + "/" + namePrefix + frame, typeof(Texture2D)) as Texture2D;
     }
     #endregion
 }

@@ -14,7 +14,7 @@ public class UICamCtrl : MonoBehaviour {
 	/// </summary>
 	public float m_rotationX = 45f;
 	
-	Vector3 tmpPos = new Vector3(1, 0, 0);
+	Vector3 rotationAxis = new Vector3(1, 0, 0);
 
 	
 	void Update () {
@@ -27,6 +27,6 @@ public class UICamCtrl : MonoBehaviour {
 		// The camera looks at the target before orbiting. RotateAround turns its rotation too, so
 		// it still faces the target afterwards.
 		transform.LookAt(targetTransform);
-		transform.RotateAround(targetTransform.position, tmpPos, m_rotationX);
+		transform.RotateAround(targetTransform.position, rotationAxis, m_rotationX);
 	}
 }
