@@ -9,7 +9,7 @@ public class AvatarInfoUI :MonoBehaviour {
         public Transform tf;
         public GameObject go;
         public UISprite iconSp;
-        public float osH;
+        public float headHeight;
         public bool isInit;
         public float offsetY;
         public float offsetX;
@@ -109,7 +109,7 @@ public class AvatarInfoUI :MonoBehaviour {
             }
 
             m_posA = m_avatar.m_transform.position;
-            m_posA.y += m_headData.osH;
+            m_posA.y += m_headData.headHeight;
 
             // World point to main-camera viewport, then to UI-camera world, so the panel lands
             // over the head on screen.
@@ -182,10 +182,10 @@ public class AvatarInfoUI :MonoBehaviour {
 			data.iconSp.isResize = true;
             data.go.name = string.Format("ui_AvaHead{0}{1}{2}","(", pUid, ")");
             // Head height above the avatar root, used as the world-space lift before projection.
-            data.osH = Vector3.Distance(avatar.m_transform.position, avatar.headTransform.position);
+            data.headHeight = Vector3.Distance(avatar.m_transform.position, avatar.headTransform.position);
             //head的头顶挂点和自身transform的挂点之间的距离 可能会是0  就添加默认值
-            if (data.osH == 0) {
-                data.osH = 1.5775f;
+            if (data.headHeight == 0) {
+                data.headHeight = 1.5775f;
             }
             m_listKey.Add(pUid);
             m_dicHeadData[pUid] = data;

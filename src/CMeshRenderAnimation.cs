@@ -164,11 +164,11 @@ public class CMeshRenderAnimation : MonoBehaviour
         // Does nothing while an atlas is already set or no name has been saved, so a repeated call
         // neither reloads nor replaces the material.
         if (atlas == null && !string.IsNullOrEmpty(m_atlasName)) {
-            UIAtlas t = (UIAtlas)CPoolManager.GetInstance().GetDontDestroyObj(m_atlasName);
+            UIAtlas pooledAtlas = (UIAtlas)CPoolManager.GetInstance().GetDontDestroyObj(m_atlasName);
 
-            if (t)
+            if (pooledAtlas)
             {
-                atlas = t;
+                atlas = pooledAtlas;
                 meshRenderer.sharedMaterial = atlas.spriteMaterial;
                 if (renderQueue > 0)
                 {
@@ -189,11 +189,11 @@ public class CMeshRenderAnimation : MonoBehaviour
 
     private void OnAssestLoadedCallBack(string assetName, UnityEngine.Object obj, object param)
     {
-        GameObject path = obj as GameObject;
-        UIAtlas t = path != null ? path.GetComponent<UIAtlas>() : null;
+        GameObject go = obj as GameObject;
+        UIAtlas loadedAtlas = go != null ? go.GetComponent<UIAtlas>() : null;
 
-        if (t != null) {
-            atlas = t;
+        if (loadedAtlas != null) {
+            atlas = loadedAtlas;
             meshRenderer.sharedMaterial = atlas.spriteMaterial;
             if (renderQueue > 0)
             {
@@ -201,7 +201,7 @@ public class CMeshRenderAnimation : MonoBehaviour
             }
             // The loaded atlas is cached by asset name so the next GetAtlas call with that name
             // finds it in the pool.
-            CPoolManager.GetInstance().CacheDontDestroyObj(assetName, t);
+            CPoolManager.GetInstance().CacheDontDestroyObj(assetName, loadedAtlas);
         }
     }
 
@@ -261,12 +261,12 @@ public class CMeshRenderAnimation : MonoBehaviour
                     // bounded number of frames.
                     m_delta += Mathf.Min(1f, RealTime.deltaTime);
 
-                    float offset = 1f / fps;
+                    float frameTime = 1f / fps;
 
                     // More than one frame may be stepped in a single update; at fps 30 a 0.1 s
                     // delta steps three frames.
-                    while (offset < m_delta) {
-                        m_delta = (offset > 0f) ? m_delta - offset : 0f;
+                    while (frameTime < m_delta) {
+                        m_delta = (frameTime > 0f) ? m_delta - frameTime : 0f;
 
                         if (++m_index >= m_sprites.Count) {
                             m_index = 0;

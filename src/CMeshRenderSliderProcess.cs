@@ -57,19 +57,19 @@ public class CMeshRenderSliderProcess : MonoBehaviour {
     }
 
     [ContextMenu("Value 0")]
-    void Half1()
+    void SetValueZero()
     {
         this.value = 0f;
     }
 
     [ContextMenu("Value 0.5")]
-    void Half2()
+    void SetValueHalf()
     {
         this.value = 0.5f;
     }
 
     [ContextMenu("Value 1")]
-    void Half3()
+    void SetValueOne()
     {
         this.value = 1f;
     }

@@ -267,17 +267,17 @@ public class CMonGrid : MonoBehaviour
 
     private void checkItem()
     {
-        int size = m_lstItems.Count - m_nSize;
+        int surplus = m_lstItems.Count - m_nSize;
 
-        if (size > 0)
+        if (surplus > 0)
         {
             //remove item
-            delItem(size);
+            delItem(surplus);
         }
-        else if (size < 0)
+        else if (surplus < 0)
         {
             //add item
-            addItem(Mathf.Abs(size));
+            addItem(Mathf.Abs(surplus));
         }
     }
 
