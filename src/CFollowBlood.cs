@@ -384,12 +384,11 @@ public class CFollowBlood : MonoBehaviour
 		}
 		if (mWaitList.Count > 0)
 		{
-			int i = 0;
-			Entry ent = mWaitList[i];
+			Entry ent = mWaitList[0];
 			// The start time is reset on release, so waiting time does not shorten the animation.
 			ent.time = RealTime.time;
 			mUsingList.Add(ent);
-			mWaitList.RemoveAt(i);
+			mWaitList.RemoveAt(0);
 		}
 		int j = mUsingList.Count;
 		// Walks backwards so RemoveAt does not shift entries not yet visited.

@@ -56,7 +56,7 @@ public class CSkillScroll : MonoBehaviour {
             mIsDrag = false;
             Vector3 angle = mParent.localEulerAngles;
             // Already on a 30 degree step means no snap is needed.
-            mIsCenter = angle.z % 30f == 0;
+            mIsCenter = angle.z % INTERVAL == 0;
         }
     }
 
@@ -65,7 +65,7 @@ public class CSkillScroll : MonoBehaviour {
         if (mIsDrag == false && mIsCenter == false)
         {
             Vector3 angle = mParent.localEulerAngles;
-            float dstAngle = Mathf.Round(angle.z / 30) * 30;
+            float dstAngle = Mathf.Round(angle.z / INTERVAL) * INTERVAL;
             angle.z = Mathf.Lerp(angle.z, dstAngle, Time.deltaTime * 10f);
             // Lerp never quite arrives, so within a degree it snaps and stops.
             if (Mathf.Abs(angle.z - dstAngle) <= 1)
