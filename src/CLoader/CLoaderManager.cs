@@ -73,7 +73,7 @@ namespace CLoader
                 Debug.LogError("ResourcesLoadGameObject: can not load " + path);
                 return null;
             }
-            return (GameObject)Object.Instantiate(prefab);
+            return Object.Instantiate(prefab);
         }
 
         public Texture ResourcesLoadTexture(string path)
@@ -321,7 +321,7 @@ namespace CLoader
             {
                 return asset;
             }
-            GameObject go = (GameObject)Object.Instantiate(prefab);
+            GameObject go = Object.Instantiate(prefab);
             go.name = AssetName(name);
             return go;
         }
