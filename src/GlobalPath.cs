@@ -109,15 +109,14 @@ public class GlobalPath
     {
         get
         {
-            // These cases match the PLATFORM enum values; anything else, including an unset 0,
-            // falls back to "windows".
+            // Anything else, including an unset 0, falls back to "windows".
             switch (platform_macro)
             {
-                case 5:
+                case (int)PLATFORM.PLAT_WIN:
                     return "windows";
-                case 9:
+                case (int)PLATFORM.PLAT_IOS:
                     return "ios";
-                case 13:
+                case (int)PLATFORM.PLAT_AND:
                     return "android";
                 default:
                     return "windows";
@@ -219,15 +218,15 @@ public class GlobalPath
     /// 获取asset资源路径，取决于这个文件是否被更新过
     /// </summary>
     [DoNotToLua]
-    public static string GetPathAssetBundle(string strArg)
+    public static string GetPathAssetBundle(string fileName)
     {
         // A file in the writable folder overrides the copy shipped in streaming assets.
-        string path = PATH_ASSETBUNDLE + strArg;
+        string path = PATH_ASSETBUNDLE + fileName;
         if (File.Exists(path))
         {
             return path;
         }
-        return PATH_ASSETBUNDLE_STREAMING + strArg;
+        return PATH_ASSETBUNDLE_STREAMING + fileName;
     }
 
     [DoNotToLua]
@@ -261,7 +260,7 @@ public class GlobalPath
     {
         get
         {
-            string d = string.Empty;
+            string d;
             // Only AND, IOS_L and IOS_P can reach the production host, and only when external_test
             // is off; all other package types use the test host.
             if (package_type == (int)PACKAGE_TYPE.AND || package_type == (int)PACKAGE_TYPE.IOS_L || package_type == (int)PACKAGE_TYPE.IOS_P)
@@ -288,7 +287,7 @@ public class GlobalPath
     {
         get
         {
-            string d = string.Empty;
+            string d;
             if (package_type == (int)PACKAGE_TYPE.AND || package_type == (int)PACKAGE_TYPE.IOS_L || package_type == (int)PACKAGE_TYPE.IOS_P)
             {
                 if (external_test)
@@ -314,7 +313,7 @@ public class GlobalPath
     {
         get
         {
-            string d = string.Empty;
+            string d;
             if (package_type == (int)PACKAGE_TYPE.AND || package_type == (int)PACKAGE_TYPE.IOS_L || package_type == (int)PACKAGE_TYPE.IOS_P)
             {
                 if (external_test)
@@ -434,13 +433,12 @@ public class GlobalPath
         }
     }
     [DoNotToLua]
-    public static bool IsInternalNotSDK { get { if (package_type == 1) { return true; } return false; } }
+    public static bool IsInternalNotSDK { get { if (package_type == (int)PACKAGE_TYPE.INT_N) { return true; } return false; } }
     private static string protocol
     {
         get
         {
-            string p = "https://";
-            return p;
+            return "https://";
         }
     }
     /// <summary>
@@ -450,7 +448,7 @@ public class GlobalPath
     {
         get
         {
-            string d = string.Empty;
+            string d;
             if (package_type == (int)PACKAGE_TYPE.AND || package_type == (int)PACKAGE_TYPE.IOS_L || package_type == (int)PACKAGE_TYPE.IOS_P)
             {
                 if (external_test)
