@@ -170,7 +170,7 @@ public class CLuaManager : MonoBehaviour
     public void callLuaFunc(string strEventID, object oParams)
     {
 
-        UILuaCall call = null;
+        UILuaCall call;
         if (m_lstUILuaCallFree.Count > 0)
         {
             call = m_lstUILuaCallFree[0];
@@ -254,14 +254,14 @@ public class CLuaManager : MonoBehaviour
         // Module names use dots as folders, e.g. ui.login maps to ui/login plus the Lua extension
         // under PATH_LUA.
         string strFile = fn.Replace(".", "/");
-        string strDir = GlobalPath.PATH_LUA + strFile + GlobalPath.Extension_Lua;
+        string strPath = GlobalPath.PATH_LUA + strFile + GlobalPath.Extension_Lua;
 
         byte[] buff = null;
 
         // Downloaded files win over built-in scripts; built-in scripts are never decrypted.
-        if (File.Exists(strDir))
+        if (File.Exists(strPath))
         {
-            buff = File.ReadAllBytes(strDir);
+            buff = File.ReadAllBytes(strPath);
 
             if (buff != null && GlobalPath.is_lua_encry)
             {
@@ -336,8 +336,7 @@ public class CLuaManager : MonoBehaviour
             return 0;
         }
         // LUA_GCCOUNT returns memory in use in kilobytes.
-        int c = LuaDLL.lua_gc(m_LuaState.L, LuaGCOptions.LUA_GCCOUNT, 0);
-        return c;
+        return LuaDLL.lua_gc(m_LuaState.L, LuaGCOptions.LUA_GCCOUNT, 0);
     }
 
     [DoNotToLua]
