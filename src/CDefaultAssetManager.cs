@@ -94,7 +94,7 @@ public class CDefaultAssetManager
 
     public string CheckAsset(string assetOrgName)
     {
-        string assetName = string.Empty;
+        string assetName;
         if (!assetOrgName.EndsWith(SUFFIX_ASSETS))
         {
             assetName = string.Format("{0}{1}", assetOrgName, SUFFIX_ASSETS);
@@ -234,15 +234,13 @@ public class CDefaultAssetManager
         string[] fileArray = assetOrgName.Split('_');
         if (assetOrgName.Contains(KEY_BODY))
         {
-            string txt = string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}", "part", SUFFIX_UNDERLINE,
+            return string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}", "part", SUFFIX_UNDERLINE,
                 fileArray[1], SUFFIX_UNDERLINE, fileArray[2], SUFFIX_UNDERLINE, fileArray[3], SUFFIX_UNDERLINE, default_body);
-            return txt;
         }
         else if (assetOrgName.Contains(KEY_WEAPON))
         {
-            string txt = string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}", "part", SUFFIX_UNDERLINE,
+            return string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}", "part", SUFFIX_UNDERLINE,
                 fileArray[1], SUFFIX_UNDERLINE, fileArray[2], SUFFIX_UNDERLINE, fileArray[3], SUFFIX_UNDERLINE, default_weapon);
-            return txt;
         }
 
         return assetOrgName;

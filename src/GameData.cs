@@ -111,8 +111,7 @@ public class GameData
 
 	private void WriteFile()
 	{
-		string filePath = string.Empty;
-		filePath = GlobalPath.PATH_GAME_DATA_ROOT;
+		string filePath = GlobalPath.PATH_GAME_DATA_ROOT;
 		UnityEngine.Debug.Log("WriteFile: " + filePath);
 
 		// The whole dictionary is rewritten on every Save and Delete, so each call costs a full

@@ -136,9 +136,7 @@ public class TimeManager : SingletonMono<TimeManager>
     public static int GetServerTime()
     {
         object time = CLuaManager.getInstance().callFunctionByName("globalValue.GetServerTime", null);
-        int nTime = int.Parse(time.ToString());
-
-        return nTime;
+        return int.Parse(time.ToString());
     }
 
     /// <summary>
