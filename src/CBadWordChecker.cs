@@ -11,7 +11,7 @@ public class CBadWordChecker
 {
 	public static CBadWordChecker g_instance;
 	private TextAsset bText;
-	private TrieFilter tf;
+	private TrieFilter filter;
 	private string fileName = "txt_BadWord";
 
 	public static CBadWordChecker getInstance()
@@ -30,7 +30,7 @@ public class CBadWordChecker
 	{
 		if(bText == null)
 		{
-			tf = new TrieFilter();
+			filter = new TrieFilter();
 		}
 		CMainwork.getInstance().StartCoroutine(getBadWordText());
 	}
@@ -51,17 +51,17 @@ public class CBadWordChecker
 
 			bText = new TextAsset();
 
-			using (StreamReader sw = new StreamReader(new MemoryStream(data)))
+			using (StreamReader reader = new StreamReader(new MemoryStream(data)))
 			{
 				int i = 0;
-				string key = sw.ReadLine();
+				string key = reader.ReadLine();
 				while(key != null)
 				{
 					if(key != string.Empty)
 					{
-						tf.AddKey(key);
+						filter.AddKey(key);
 					}
-					key = sw.ReadLine();
+					key = reader.ReadLine();
 					i += 1;
 					// Yields once every 222 lines so a large list does not stall a frame.
 					if(i % 222 == 0)
@@ -76,11 +76,11 @@ public class CBadWordChecker
 
 	public string replaceBadWord(string text)
 	{
-		if(tf == null)
+		if(filter == null)
 		{
 			InitWord();
 		}
-		return tf.Replace(text, '*');
+		return filter.Replace(text, '*');
 	}
 
 	public bool HasBadWord(string text)
@@ -90,11 +90,11 @@ public class CBadWordChecker
 			return false;
 		}
 
-		if(tf == null)
+		if(filter == null)
 		{
 			InitWord();
 		}
-		return tf.HasBadWord(text);
+		return filter.HasBadWord(text);
 	}
 
     public int IndexOfFirstBadWord(string text)
@@ -104,11 +104,11 @@ public class CBadWordChecker
             return -1;
         }
 
-        if (tf == null)
+        if (filter == null)
         {
             InitWord();
         }
-        return tf.IndexOfFirstBadWord(text);
+        return filter.IndexOfFirstBadWord(text);
     }
 
 	public bool CheckStrType(string str)
@@ -134,8 +134,8 @@ public class CBadWordChecker
 
 		for (int j = 0; j < str.Length; j++)
 		{
-			string ss = str[j].ToString();
-			if (Regex.IsMatch(ss, @"[一-龥]"))
+			string ch = str[j].ToString();
+			if (Regex.IsMatch(ch, @"[一-龥]"))
 			{
 				space += 2;
 			}
