@@ -134,18 +134,18 @@ public class CLoaderManager
     public void LoadAsyn(string assetName, EVENT_ELEMENT_LOAD eCall,
         bool isClone, bool isCache, object param = null, bool isShow = true)
     {
-        LoadType ele_loadType = LoadType.Common;
+        LoadType loadType = LoadType.Common;
         if (assetName.IndexOf("sce") == 0)
         {
-            ele_loadType = LoadType.Scene;
+            loadType = LoadType.Scene;
         }
         if (assetName.IndexOf("ui") == 0)
         {
-            ele_loadType = LoadType.Atlas;
+            loadType = LoadType.Atlas;
         }
         //单这个事件没发生之前不想有delay的表现
         object[] newParam = new object[] { eCall, isClone, isCache, param, isShow };
-        CLoader.CLoaderManager.GetInstance().ABLoadAsyn(assetName, LoadAsynCallBack, ele_loadType, isClone, isCache, newParam);
+        CLoader.CLoaderManager.GetInstance().ABLoadAsyn(assetName, LoadAsynCallBack, loadType, isClone, isCache, newParam);
     }
 
 
