@@ -97,15 +97,7 @@ public class CLoaderManager
     {
         //加载原始资源
         T result = CLoader.CLoaderManager.GetInstance().ABLoadSync<T>(assetName, isClone, isCache);
-        if (result != null)
-        {
-            //加载类型必须是gameobjeect
-            if (result.GetType() == typeof(GameObject))
-            {
-                (result as GameObject).SetActive(isShow);
-            }
-        }
-        else
+        if (result == null)
         {
             //加载默认或者替换资源
             string newAssetName = CDefaultAssetManager.getInstance().ReplaceToDefault(assetName);
@@ -114,10 +106,11 @@ public class CLoaderManager
                 newAssetName = CDefaultAssetManager.getInstance().ReplaceToDefaultElement(assetName);
             }
             result = CLoader.CLoaderManager.GetInstance().ABLoadSync<T>(newAssetName, isClone, isCache);
-            if (result != null && result.GetType() == typeof(GameObject))
-            {
-                (result as GameObject).SetActive(isShow);
-            }
+        }
+        //加载类型必须是gameobjeect
+        if (result != null && result.GetType() == typeof(GameObject))
+        {
+            (result as GameObject).SetActive(isShow);
         }
 
         return result;
